@@ -1,0 +1,717 @@
+using ITAddInServer2023.Tools;
+using IT2023Translate;
+using System;
+using System.Windows.Forms;
+using Inventor;
+using Syncfusion.Windows.Forms;
+using System.Collections.Generic;
+
+internal class SurfaceTextureController
+{
+    public bool isEnabled;
+    public bool isBusy;
+    private System.Windows.Forms.Timer _oneTimer = new System.Windows.Forms.Timer();
+    private readonly Inventor.Application m_inventorApplication;
+    private ApplicationEvents _applicationEvents;
+    private DocumentEvents _documentEvents;
+    private UserInputEvents _userInputEvents;
+    private TransientGeometry _transientsGeometry;
+    private bool _newSymbols;
+    private List<SurfaceTextureSymbol> _newCreated;
+    private string _customEvent = "";
+    internal SurfaceTextureController(Inventor.Application oApplication)
+    {
+        this.m_inventorApplication = oApplication;
+        this._transientsGeometry = this.m_inventorApplication.TransientGeometry;
+    }
+
+    /// <summary>
+    /// On the matching drag state, a single selected mark without the attribute set starts a global
+    /// mouse hook. Arranging waits until the mouse actually moves.
+    /// </summary>
+    private void _userInputEvents_OnDrag(DragStateEnum DragState, ShiftStateEnum ShiftKeys,
+        Inventor.Point ModelPosition, Point2d ViewPosition, Inventor.View View,
+        NameValueMap AdditionalInfo, out HandlingCodeEnum HandlingCode)
+    {
+        switch ((int)DragState - ResourceArrays.GetInt(1))
+        {
+            case 0:
+                {
+                    HandlingCode = (HandlingCodeEnum)ResourceArrays.GetInt(2);
+                    if (((Document)m_inventorApplication.ActiveDocument).SelectSet.Count == 1)
+                    {
+                        if ((((Document)m_inventorApplication.ActiveDocument).SelectSet[1] is SurfaceTextureSymbol testSym)
+                            && (!testSym.AttributeSets.get_NameIsUsed(ResourceStrings.GetString(33492))))
+                        {
+                            MouseHook.Start();
+                            MouseHook.MouseAction += MouseHook_MouseMove;
+                        }
+                    }
+                    break;
+                }
+            default:
+                {
+                    HandlingCode = HandlingCodeEnum.kEventNotHandled;
+                    break;
+                }
+        }
+    }
+
+    /// <summary>
+    /// The hook fires once: it unhooks itself immediately, so repeated moves do not start the timer
+    /// again.
+    /// </summary>
+    private void MouseHook_MouseMove(object? sender, EventArgs e)
+    {
+        MouseHook.Stop();
+        MouseHook.MouseAction -= MouseHook_MouseMove;
+        if (((Document)m_inventorApplication.ActiveDocument).SelectSet.Count == 1)
+        {
+            if (((Document)m_inventorApplication.ActiveDocument).SelectSet[1] is SurfaceTextureSymbol)
+            {
+                _oneTimer.Start();
+            }
+        }
+    }
+
+    /// <summary>
+    /// The timer defers the command until the current event has returned. Stopping it first makes
+    /// it run only once.
+    /// </summary>
+    private void _oneTimer_Tick(object? sender, EventArgs e)
+    {
+        string test;
+        _oneTimer.Stop();
+        test = ResourceStrings.GetString(33334);
+        m_inventorApplication.CommandManager.ControlDefinitions[test].Execute2(false);
+    }
+
+    /// <summary>
+    /// Records the marks just placed so ArrangeSymbols skips them. A mark with the busy attribute
+    /// sets isBusy, which blocks arranging until the modeless dialog event clears it.
+    /// </summary>
+    private void _appEvents_OnCustomEvent(string EventName, NameValueMap Context)
+    {
+        _customEvent = EventName;
+        _newCreated = null;
+        if (EventName == ResourceStrings.GetString(34360))
+        {
+            var SelectSet = ((Document)m_inventorApplication.ActiveDocument).SelectSet;
+            if (SelectSet.Count > 0)
+            {
+                _newCreated = new List<SurfaceTextureSymbol>();
+                foreach (var item in SelectSet)
+                {
+                    if (item is SurfaceTextureSymbol symbol)
+                    {
+                        _newCreated.Add(symbol);
+                        _newSymbols = true;
+                        if (symbol.AttributeSets.get_NameIsUsed(ResourceStrings.GetString(34392)))
+                        {
+                            isBusy = true;
+                            return;
+                        }
+                    }
+                }
+            }
+        }
+        return;
+    }
+
+    private void _appEvents_OnCustomModelessDialog(string EventName, NameValueMap Context)
+    {
+        this.isBusy = false;
+        return;
+    }
+
+    private void _appEvents_OnExecuteCommand(
+        CommandTypesEnum CommandType, 
+        EventTimingEnum BeforeOrAfter, 
+        NameValueMap Context, 
+        out HandlingCodeEnum HandlingCode)
+    {
+        SurfaceTextureSymbol _buildUp;
+        // While isEnabled is set, the handler does nothing and reads no context.
+        if (isEnabled)
+        {
+            HandlingCode = HandlingCodeEnum.kEventNotHandled;
+            return;
+        }
+        else
+        {
+            _customEvent = (string)Context.get_Value(ResourceStrings.GetString(34734));
+        }
+        switch (BeforeOrAfter)
+        {
+            case EventTimingEnum.kAfter:
+                if (_customEvent == ResourceStrings.GetString(34760) || _newSymbols)
+                {
+                    _newSymbols = false;
+                    if (!isBusy)
+                    {
+                        if (m_inventorApplication.ActiveDocument is DrawingDocument drawingDoc)
+                        {
+                            SurfaceTextureSymbols markSym = drawingDoc.ActiveSheet.SurfaceTextureSymbols;
+
+                            if (markSym.Count > 0)
+                            {
+                                // Inventor collections are 1-based, so Count indexes the most
+                                // recently added symbol.
+                                _buildUp = markSym[markSym.Count];
+                                if (!IsPlainSymbol(_buildUp))
+                                {
+                                    // The first mark carrying the reference attribute pair becomes
+                                    // the anchor of the collection.
+                                    foreach (SurfaceTextureSymbol markup in markSym)
+                                    {
+                                        var atrSet = markup.AttributeSets;
+                                        if (atrSet.get_NameIsUsed(ResourceStrings.GetString(34670))
+                                            && atrSet.get_Item(ResourceStrings.GetString(34670)).get_NameIsUsed(ResourceStrings.GetString(33949)))
+                                        {
+                                            // isBusy is set during arranging so events raised by
+                                            // the edits do not start another pass.
+                                            isBusy = true;
+                                            ArrangeSymbols(markup);
+                                            isBusy = false;
+                                            break;
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+                break;
+        }
+        HandlingCode = HandlingCodeEnum.kEventNotHandled;
+        return;
+    }
+
+    internal void ArrangeSymbols(SurfaceTextureSymbol buildUp)
+    {
+        // Expects a reference mark on the active sheet and rebuilds the collective specification
+        // beside it: it gathers the distinct marks, sorts them, places copies between two bracket
+        // symbols, then deletes the previous collection. All edits share one transaction.
+        AttributeSets fo_atrSets;
+        Transaction addRaTransaction = m_inventorApplication.TransactionManager.StartTransaction(m_inventorApplication.ActiveDocument, ResourceStrings.GetString(33840));
+        if (!(m_inventorApplication.ActiveDocument is DrawingDocument oDrawDoc))
+        {
+            return;
+        }
+        try
+        {
+            Sheet drawSheet = oDrawDoc.ActiveSheet;
+            SurfaceTextureSymbols allmarkSym = drawSheet.SurfaceTextureSymbols;
+
+            List<SurfaceTextureSymbol> newToAdd = new List<SurfaceTextureSymbol>();
+            List<SurfaceTextureSymbol> oldToRemove = new List<SurfaceTextureSymbol>();
+
+            foreach (SurfaceTextureSymbol testSym in allmarkSym)
+            {
+                // Symbols recorded by the custom event are the ones just placed, so they are left
+                // out of the collection.
+                if (_newCreated != null)
+                {
+                    if (_newCreated.Contains(testSym))
+                    {
+                        continue;
+                    }
+                }
+
+                // A sampling length of exactly one letter marks a symbol that does not belong in
+                // the collection, so it is skipped.
+                char[] c = testSym.SamplingLength.ToCharArray();
+
+                if ((c.Length == 1) && (char.IsLetter(c[0])))
+                {
+                    continue;
+                }
+
+                bool toDoProductionRoughness = false;
+
+                fo_atrSets = testSym.AttributeSets;
+                // Symbols carrying this attribute set were produced by an earlier run. They are
+                // never collected again. Those with the inner attribute as well are queued for
+                // deletion.
+                if (fo_atrSets.get_NameIsUsed(ResourceStrings.GetString(33840)))
+                {
+                    var atrSet = fo_atrSets.get_Item(ResourceStrings.GetString(33840));
+                    toDoProductionRoughness = true;
+
+                    if (atrSet.get_NameIsUsed(ResourceStrings.GetString(33840)))
+                    {
+                        oldToRemove.Add(testSym);
+                    }
+                }
+
+                if (toDoProductionRoughness)
+                {
+                    continue;
+                }
+
+                bool alreadyFound = false;
+                // A symbol is skipped when the list already holds an equal one, or when the list
+                // holds one equal to the reference mark.
+                foreach (var joinSym in newToAdd)
+                {
+                    if (EqualsSymbols(joinSym, buildUp))
+                    {
+                        alreadyFound = true;
+                        break;
+                    }
+                    else if (EqualsSymbols(joinSym, testSym))
+                    {
+                        alreadyFound = true;
+                        break;
+                    }
+                }
+
+                if (alreadyFound)
+                {
+                    continue;
+                }
+
+                newToAdd.Add(testSym);
+            }
+
+            bool toDoSymbols = true;
+
+            // When the old collection has as many entries as the new one and every new entry
+            // matches an old one, the collection is unchanged. The method then returns without
+            // redrawing anything.
+            if (newToAdd.Count == oldToRemove.Count)
+            {
+                toDoSymbols = false;
+                foreach (var newone in newToAdd)
+                {
+                    bool foundOldone = false;
+                    foreach (SurfaceTextureSymbol oneOld in oldToRemove)
+                    {
+                        if (EqualsSymbols(oneOld, newone))
+                        {
+                            foundOldone = true;
+                            break;
+                        }
+                    }
+
+                    if (foundOldone)
+                    {
+                        continue;
+                    }
+                    toDoSymbols = true;
+                }
+            }
+
+            if (!toDoSymbols)
+            {
+                return;
+            }
+            SurfaceTextureStyle smallIso = CreateTransientStyle(oDrawDoc);
+            GetSymbolSize(buildUp, out double width, out double height);
+            double space = ResourceArrays.GetDouble(0);
+            // Y is taken from the reference mark. X is reset on the next line to sit past the
+            // reference mark, its height plus the gap.
+            Inventor.Point2d newPoint = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), buildUp.Position.Y);
+            newPoint.X = buildUp.Position.X + height + space;
+
+            TextStyle takeTextStyle = smallIso.TextStyle;
+            var newSymbolDefinition = CreateSketchedSymbol4(oDrawDoc);
+            // The gap between bracket elements scales with the font size of the style, so it
+            // follows the text size of the drawing.
+            double spaceBetween = takeTextStyle.FontSize / ResourceArrays.GetDouble(2) * ResourceArrays.GetDouble(3);
+
+            drawSheet.SketchedSymbols.Add(newSymbolDefinition, newPoint, ResourceArrays.GetDouble(1), spaceBetween, null);
+            newPoint.X = newPoint.X + space;
+            // The collection holds the same Point2d instance that is moved along X. Each Add reads
+            // its current position.
+            ObjectCollection oC = m_inventorApplication.TransientObjects.CreateObjectCollection(null);
+            oC.Add(newPoint);
+
+            // Sorted by the roughness value parsed from SamplingLength, so the collection reads in
+            // ascending order.
+            newToAdd.Sort(new SurfaceTextureComparer()); //Liste ordnen
+
+            foreach (SurfaceTextureSymbol newSym in newToAdd)   //neue symbol erzeugen
+            {
+                GetSymbolSize(newSym, out width, out height);
+                newPoint.X = newPoint.X + space + width;
+
+                // Copies every property of the source mark except position, so the copy renders
+                // the same as the original.
+                fo_atrSets = drawSheet.SurfaceTextureSymbols.Add(oC, newSym.SurfaceTextureType, newSym.ForceTail, newSym.Majority, newSym.AllAroundSymbol, newSym.MaximumRoughness, newSym.MinimumRoughness, newSym.ProductionMethod, newSym.AdditionalProductionMethod, newSym.SamplingLength, newSym.AdditionalSamplingLength, newSym.LayDirection, newSym.MachiningAllowance, newSym.AdditionalRoughness, newSym.SurfaceWaviness, newSym.Style, newSym.Layer).AttributeSets;
+
+                // Tags the copy so the next run recognises it as part of this collection and
+                // removes it.
+                fo_atrSets.Add(ResourceStrings.GetString(33840), false).Add(ResourceStrings.GetString(33840), ValueTypeEnum.kStringType, ResourceStrings.GetString(33837));
+                // The advance adds height after the copy, matching the height added before the
+                // first bracket, so the symbols line up without overlap.
+                newPoint.X = newPoint.X + height;
+            }
+
+            var microDef = CreateSketchedSymbol2(oDrawDoc);
+
+            newPoint.X = newPoint.X + space;
+            drawSheet.SketchedSymbols.Add(microDef, newPoint, ResourceArrays.GetDouble(1), spaceBetween, null);
+
+            // Old entries are deleted only after the new ones exist. Each deletion has its own
+            // catch, so one failure does not stop the others.
+            foreach (SurfaceTextureSymbol newSym in oldToRemove)   //custom liste loeschen
+            {
+                try
+                {
+                    newSym.Delete();
+                }
+                catch { }
+            }
+        }
+        catch
+        {
+            MessageBoxAdv.Show(System.Windows.Forms.Control.FromHandle(
+                (IntPtr)m_inventorApplication.MainFrameHWND),
+                Translator.Translate(ResourceStrings.GetString(33858), ResourceArrays.GetInt(9), "", ""),
+                Translator.Translate(ResourceStrings.GetString(33911), ResourceArrays.GetInt(10), "", ""),
+                System.Windows.Forms.MessageBoxButtons.OK,
+                System.Windows.Forms.MessageBoxIcon.Question);
+        }
+        finally
+        {
+            // Runs on every exit, including the early return when nothing changed, so the
+            // transaction is always ended and isBusy is cleared.
+            isBusy = false;
+            addRaTransaction.End();
+        }
+        return;
+    }
+
+    /// <summary>
+    /// Returns the first style marked as in use, or null when none is.
+    /// </summary>
+    private SurfaceTextureStyle CreateTransientStyle(DrawingDocument drawDoc)
+    {
+        SurfaceTextureStyle smallIsoStyle = null;
+
+        foreach (SurfaceTextureStyle teststyle in drawDoc.StylesManager.SurfaceTextureStyles)
+        {
+            if (teststyle.InUse)
+            {
+                smallIsoStyle = teststyle;
+                break;
+            }
+        }
+
+        return smallIsoStyle;
+    }
+
+    /// <summary>
+    /// Measures a symbol by placing a temporary general note with its longest text and reading the
+    /// note's range box, then deleting the note. height is the extent used to advance along X.
+    /// width grows with the machining allowance text.
+    /// </summary>
+    private void GetSymbolSize(SurfaceTextureSymbol new_sym, out double width, out double height)
+    {
+        string longest_word = ResourceStrings.GetString(35487);
+        int wordsCounter = 0;
+        TextStyle testStyle = new_sym.Style.TextStyle;
+        Inventor.Point2d point1 = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(1));
+        Inventor.Point2d point2 = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(4), ResourceArrays.GetDouble(4));
+        
+        Sheet testSheet = new_sym.Parent;
+        GeneralNotes doGeneralNotes = testSheet.DrawingNotes.GeneralNotes;
+
+        if (new_sym.ProductionMethod.Length > longest_word.Length)
+        {
+            longest_word = new_sym.ProductionMethod;
+        }
+
+        if (new_sym.AdditionalRoughness.Length > 0)
+        {
+            wordsCounter = wordsCounter + 1;
+            if (new_sym.AdditionalRoughness.Length > longest_word.Length)
+            {
+                longest_word = new_sym.AdditionalRoughness;
+            }
+        }
+        if (new_sym.SamplingLength.Length > 0)
+        {
+            wordsCounter = wordsCounter + 1;
+            if (new_sym.SamplingLength.Length > longest_word.Length)
+            {
+                longest_word = new_sym.SamplingLength;
+            }
+        }
+
+        // One extra character is allowed for the suffix appended to the roughness value, so a
+        // value one character shorter than the current longest still wins.
+        if ((new_sym.MaximumRoughness.Length > 0) && (new_sym.MaximumRoughness.Length + 1 > longest_word.Length))
+        {
+            longest_word = new_sym.MaximumRoughness + ResourceStrings.GetString(35457);
+        }
+
+        if ((new_sym.MinimumRoughness.Length > 0) && (new_sym.MinimumRoughness.Length + 1 > longest_word.Length))
+        {
+            longest_word = new_sym.MinimumRoughness + ResourceStrings.GetString(35457);
+        }
+
+        var generelNote = doGeneralNotes.AddByRectangle(point1, point2, longest_word, testStyle);
+
+        double textWidth = generelNote.RangeBox.MaxPoint.X - generelNote.RangeBox.MinPoint.X;
+        
+        generelNote.Delete();
+
+        // When the counted number of filled fields matches this value, extra room of a fraction of
+        // the font size is added.
+        if (wordsCounter == ResourceArrays.GetInt(12))
+        {
+            textWidth = textWidth + (testStyle.FontSize / ResourceArrays.GetDouble(5));
+        }
+
+        double spaceX = ResourceArrays.GetDouble(6) / ResourceArrays.GetDouble(2) * testStyle.FontSize;
+        double spaceEmpty = ResourceArrays.GetDouble(7) / ResourceArrays.GetDouble(2) * testStyle.FontSize;
+
+        // A symbol with no text still gets a fixed, font-relative height, so empty marks keep
+        // spacing.
+        if (longest_word.Length > 0)
+        {
+            height = spaceX + textWidth;
+        }
+        else
+        {
+            height = spaceEmpty;
+        }
+
+        width = ResourceArrays.GetDouble(8) * testStyle.FontSize;
+
+        if (new_sym.MachiningAllowance.Length > 0)
+        {
+            generelNote = doGeneralNotes.AddByRectangle(point1, point2, new_sym.MachiningAllowance, testStyle);
+            width = width + (generelNote.RangeBox.MaxPoint.X - generelNote.RangeBox.MinPoint.X);
+            width = width + ResourceArrays.GetDouble(9) * testStyle.FontSize;
+            generelNote.Delete();
+        }
+
+        return;
+    }
+
+    /// <summary>
+    /// Opening bracket definition. If it already exists, its placed instances on the active sheet
+    /// are deleted so the new one replaces them, and the existing definition is reused. The indexer
+    /// throws when the name is missing, so the catch creates and draws it.
+    /// </summary>
+    private Inventor.SketchedSymbolDefinition CreateSketchedSymbol4(DrawingDocument oDrawDoc)
+    {
+        DrawingSketch newSketch;
+
+        string symbolName = Translator.Translate(ResourceStrings.GetString(35527), ResourceArrays.GetInt(13), "", "");
+        Inventor.SketchedSymbolDefinition sameSymbol;
+        try
+        {
+            sameSymbol = oDrawDoc.SketchedSymbolDefinitions[symbolName];
+            foreach (var findMultiSymbol in oDrawDoc.ActiveSheet.SketchedSymbols)
+            {
+                if ((findMultiSymbol is SketchedSymbol findSymbol2) && findSymbol2.Name == symbolName)
+                {
+                    findSymbol2.Delete();
+                }
+            }
+            return sameSymbol;
+        }
+        catch
+        {
+            sameSymbol = oDrawDoc.SketchedSymbolDefinitions.Add(symbolName);
+        }
+
+        sameSymbol.Edit(out newSketch);
+
+        Inventor.Point2d lastPoint = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(0), ResourceArrays.GetDouble(10));
+        Inventor.Point2d pointNextTo = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(0), ResourceArrays.GetDouble(11));
+        var myPoint = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(12));
+
+        newSketch.SketchArcs.AddByThreePoints(lastPoint, myPoint, pointNextTo);
+
+        // The insertion point at the origin anchors the arc to the placement point.
+        newSketch.SketchPoints.Add(_transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(1)), true).InsertionPoint = true;
+
+        sameSymbol.ExitEdit(true, "");
+        return sameSymbol;
+    }
+
+    /// <summary>
+    /// Closing bracket, built the same way as the opening one with the arc mirrored in X.
+    /// </summary>
+    private Inventor.SketchedSymbolDefinition CreateSketchedSymbol2(DrawingDocument oDrawDoc)
+    {
+        string symbolName = Translator.Translate(ResourceStrings.GetString(35607), ResourceArrays.GetInt(14), "", "");
+        Inventor.SketchedSymbolDefinition takeSymbol;
+        try
+        {
+            takeSymbol = oDrawDoc.SketchedSymbolDefinitions[symbolName];
+            foreach (var symbols in oDrawDoc.ActiveSheet.SketchedSymbols)
+            {
+                if ((symbols is SketchedSymbol sketchedSymbols2) && (sketchedSymbols2.Name == symbolName))
+                {
+                    sketchedSymbols2.Delete();
+                }
+            }
+            return takeSymbol;
+        }
+        catch
+        {
+            takeSymbol = oDrawDoc.SketchedSymbolDefinitions.Add(symbolName);
+        }
+
+        takeSymbol.Edit(out DrawingSketch newSketch);
+
+        var point1 = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(10));
+        var lastPoint = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(11));
+
+        var point01 = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(0), ResourceArrays.GetDouble(12));
+        newSketch.SketchArcs.AddByThreePoints(point1, point01, lastPoint);
+
+        newSketch.SketchPoints.Add(_transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(1)), true).InsertionPoint = true;
+
+        takeSymbol.ExitEdit(true, "");
+
+        return takeSymbol;
+    }
+
+    /// <summary>
+    /// Two marks count as equal when all text and type fields match exactly. Style, layer and
+    /// ForceTail are not compared, so marks differing only in those merge.
+    /// </summary>
+    private bool EqualsSymbols(SurfaceTextureSymbol test, SurfaceTextureSymbol test2)
+    {
+        if (!test.SamplingLength.Equals(test2.SamplingLength, StringComparison.Ordinal)
+            || test.AdditionalProductionMethod != test2.AdditionalProductionMethod
+            || test.AdditionalRoughness != test2.AdditionalRoughness
+            || test.AdditionalSamplingLength != test2.AdditionalSamplingLength
+            || test.AllAroundSymbol != test2.AllAroundSymbol
+            || test.LayDirection != test2.LayDirection
+            || test.MachiningAllowance != test2.MachiningAllowance
+            || test.Majority != test2.Majority
+            || test.MaximumRoughness != test2.MaximumRoughness
+            || test.MinimumRoughness != test2.MinimumRoughness
+            || test.ProductionMethod != test2.ProductionMethod
+            || test.SurfaceTextureType != test2.SurfaceTextureType
+            || test.SurfaceWaviness != test2.SurfaceWaviness)
+        {
+            return false;
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// A symbol is plain when it has no machining allowance, production method, sampling length,
+    /// additional roughness or lay direction. A plain newest symbol does not trigger arranging.
+    /// </summary>
+    private bool IsPlainSymbol(SurfaceTextureSymbol new_sym)
+    {
+        if (new_sym.MachiningAllowance.Length > 0)
+        {
+            return false;
+        }
+
+        if (new_sym.ProductionMethod.Length > 0)
+        {
+            return false;
+        }
+
+        if (new_sym.SamplingLength.Length > 0)
+        {
+            return false;
+        }
+
+        if (new_sym.AdditionalRoughness.Length > 0)
+        {
+            return false;
+        }
+
+        if (new_sym.LayDirection != default(LayDirectionTypeEnum))
+        {
+            return false;
+        }
+
+        return true;
+    }
+
+    public class SurfaceTextureComparer : IComparer<SurfaceTextureSymbol>
+    {
+        public int Compare(SurfaceTextureSymbol x, SurfaceTextureSymbol y)
+        {
+            double first;
+            double second;
+            string x_String = x.SamplingLength;
+            string y_String = y.SamplingLength;
+
+            first = GetSecondRa(x_String);
+            second = GetSecondRa(y_String);
+
+            // Values closer than the tolerance compare as equal, so tiny parse differences do not
+            // reorder entries.
+            if (Math.Abs(first - second) < ResourceArrays.GetDouble(25))
+            {
+                return 0;
+            }
+
+            if (first > second)
+            {
+                return 1;
+            }
+
+            return -1;
+        }
+
+        /// <summary>
+        /// Collects digits in order. A comma or dot after the first digit becomes the current
+        /// culture's decimal separator, and other characters are dropped. Example: "Ra 3,2" gives
+        /// "3" then separator then "2", so 3.2. Null, empty or digit-free input returns the
+        /// fallback value.
+        /// </summary>
+        private double GetSecondRa(string input)
+        {
+            string testString = string.Empty;
+            if (input is null)
+            {
+                return ResourceArrays.GetDouble(1);
+            }
+            if (input.Length == 0)
+            {
+                return ResourceArrays.GetDouble(1);
+            }
+
+            char[] charTest = input.ToCharArray();
+            for (int i = 0; i < charTest.Length; i += 1)
+            {
+                char letterChar = charTest[i];
+                if (char.IsNumber(letterChar))
+                {
+                    testString = testString + letterChar;
+                }
+                else
+                {
+                    if (testString.Length > 0)
+                    {
+                        switch (letterChar)
+                        {
+                            case ',':
+                                testString = testString + System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
+                                break;
+
+                            default:
+                                if ((testString.Length > 0) && (letterChar == '.'))
+                                {
+                                    testString = testString + System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
+                                }
+                                break;
+                        }
+                    }
+                }
+            }
+            if (testString.Length == 0)
+            {
+                return ResourceArrays.GetDouble(1);
+            }
+
+            return Convert.ToDouble(testString);
+        }
+    }
+}
