@@ -2,6 +2,7 @@ using Inventor;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using TextBox = System.Windows.Forms.TextBox;
 
 namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 {

@@ -38,7 +38,7 @@ namespace ITAddInServer2023.Tools
         /// Only a drag begin on a single selected symbol that carries the "Sammelangabe" set starts
         /// the mouse hook; every other drag state is passed on unhandled.
         /// </summary>
-        private void UiEvents_OnDrag(DragStateEnum DragState, ShiftStateEnum ShiftKeys, Point ModelPosition, Point2d ViewPosition, View View, NameValueMap AdditionalInfo, out HandlingCodeEnum HandlingCode)
+        private void UiEvents_OnDrag(DragStateEnum DragState, ShiftStateEnum ShiftKeys, Point ModelPosition, Point2d ViewPosition, Inventor.View View, NameValueMap AdditionalInfo, out HandlingCodeEnum HandlingCode)
         {
             switch (DragState)
             {
