@@ -12,6 +12,7 @@ sealed class Host : IDisposable
 {
     public readonly Inventor.Application Inventor = new Inventor.Application();
     public readonly StandardAddInServer AddIn = new StandardAddInServer();
+    public readonly MessageBoxes Messages = new MessageBoxes();
 
     public Host(params string[] drawingLines)
     {
@@ -30,6 +31,21 @@ sealed class Host : IDisposable
 
     public SurfaceTextureSymbol Symbol(string samplingLength) => Sheet.SurfaceTextureSymbols.Cast<SurfaceTextureSymbol>().First(s => s.SamplingLength == samplingLength);
 
+    /// <summary>The copies the collective note holds, left to right.</summary>
+    public SurfaceTextureSymbol[] Copies() => Sheet.SurfaceTextureSymbols.Cast<SurfaceTextureSymbol>()
+        .Where(s => s.AttributeSets.get_NameIsUsed("Sammelangabe") && s.AttributeSets.get_Item("Sammelangabe").get_NameIsUsed("Sammelangabe"))
+        .OrderBy(s => s.Position.X).ToArray();
+
+    public string[] SamplingLengths(SurfaceTextureSymbol[] symbols) => symbols.Select(s => s.SamplingLength).ToArray();
+
+    /// <summary>Selects the symbol alone and clicks Sammelangabe.</summary>
+    public void ChooseGeneralSymbol(SurfaceTextureSymbol symbol)
+    {
+        Drawing.SelectSet.Clear();
+        Drawing.SelectSet.Select(symbol);
+        RibbonButton("Sammelangabe_StandAlone").PerformClick();
+    }
+
     public Button RibbonButton(string internalName) => (Button)Inventor.MainWindow.Controls.Find(internalName, true).Single();
 
     public void PressF1(Control control) =>
@@ -38,7 +54,11 @@ sealed class Host : IDisposable
     /// <summary>The methods an exception passed through, innermost first.</summary>
     public static string[] Methods(Exception e) => new StackTrace(e).GetFrames().Select(f => f.GetMethod()?.Name).ToArray();
 
-    public void Dispose() => Inventor.MainWindow.Dispose();
+    public void Dispose()
+    {
+        Messages.Dispose();
+        Inventor.MainWindow.Dispose();
+    }
 
     /// <summary>Runs the message loop until done() holds or the time is up.</summary>
     public static bool PumpUntil(Func<bool> done, int milliseconds = 5000)
@@ -51,24 +71,26 @@ sealed class Host : IDisposable
         }
         return done();
     }
+}
 
-    /// <summary>Runs action and closes each message box it shows; returns their texts.</summary>
-    public static string WithMessageBoxesClosed(Action action)
+/// <summary>While it lives, closes each message box shown on this thread and keeps its text.</summary>
+sealed class MessageBoxes : IDisposable
+{
+    private readonly Timer timer = new Timer { Interval = 50 };
+    public string Shown = "";
+
+    public MessageBoxes()
     {
-        string texts = "";
-        using (Timer timer = new Timer { Interval = 100 })
+        timer.Tick += (s, e) =>
         {
-            timer.Tick += (s, e) =>
+            foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
             {
-                foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    texts += (box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box) ?? box.Text) + "\n";
-                    box.Close();
-                }
-            };
-            timer.Start();
-            action();
-        }
-        return texts;
+                Shown += (box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box) ?? box.Text) + "\n";
+                box.Close();
+            }
+        };
+        timer.Start();
     }
+
+    public void Dispose() => timer.Dispose();
 }

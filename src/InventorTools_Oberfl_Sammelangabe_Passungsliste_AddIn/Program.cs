@@ -170,7 +170,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
         private Inventor.ButtonDefinition _buttonDefinitionPassungErstellen;
         private Inventor.ButtonDefinition _buttonDefinitionInfo;
 
-        internal SurfaceTextureController PlacementController;
+        internal ITAddInServer2023.Tools.SammelangabeEvents PlacementController;
 
         public StandardAddInServer()
         {
@@ -242,22 +242,22 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
                             //wenn bereits geklickt wurde: alle Unterselektion des SurfaceTextureSymbols löschen
                             if (symbol != null)
                             {
-                                // isBusy stays set while attributes are added and symbols are
-                                // deleted here. Only after that do isEnabled and ArrangeSymbols
-                                // run.
-                                PlacementController.isBusy = true;
+                                // InBearbeitung stays set while attributes are added and symbols
+                                // are deleted here. Only after that do CmdBtnSrfTexture_geklickt
+                                // and Oberflächensammelangabe run.
+                                PlacementController.InBearbeitung = true;
                                 //check if there are already made selections -> all must be deleted
                                 foreach (Inventor.SurfaceTextureSymbol symbolDelete in ((Inventor.DrawingDocument)doc).ActiveSheet.SurfaceTextureSymbols)
                                 {
                                     Inventor.AttributeSets oAttribSets = symbolDelete.AttributeSets;
 
-                                    //check if there is an AttributeSet with the name "AdditionlifieldTable"
-                                    if (oAttribSets.NameIsUsed["AdditionlifieldTable"])
+                                    //check if there is an AttributeSet with the name "Sammelangabe"
+                                    if (oAttribSets.NameIsUsed["Sammelangabe"])
                                     {
-                                        Inventor.AttributeSet oAttribSet = oAttribSets["AdditionlifieldTable"];
+                                        Inventor.AttributeSet oAttribSet = oAttribSets["Sammelangabe"];
 
-                                        //find for the attribut called "AdditionlifieldDataSurfaceTexturesymbol"
-                                        if (oAttribSet.NameIsUsed["AdditionlifieldDataSurfaceTexturesymbol"])
+                                        //find for the attribut called "Sammelangabe"
+                                        if (oAttribSet.NameIsUsed["Sammelangabe"])
                                         {
                                             //the symbol has a symbol from app .. delete symbol
                                             symbolDelete.Delete();
@@ -275,33 +275,33 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
                                 // now add selected Symbol to seleciton .. must be done after "delete" of others
                                 Inventor.AttributeSets attribSets = symbol.AttributeSets;
 
-                                //is there an AttributSet with the name "AdditionlifieldTable" used?
+                                //is there an AttributSet with the name "Sammelangabe" used?
                                 Inventor.AttributeSet attribSet;
                                 // The attribute set and attribute are reused if they already
                                 // exist, so a repeated click adds no duplicates.
-                                if (attribSets.NameIsUsed["AdditionlifieldTable"])
+                                if (attribSets.NameIsUsed["Sammelangabe"])
                                 {
-                                    attribSet = attribSets["AdditionlifieldTable"];
+                                    attribSet = attribSets["Sammelangabe"];
                                 }
                                 else
                                 {
-                                    attribSet = attribSets.Add("AdditionlifieldTable", false);
+                                    attribSet = attribSets.Add("Sammelangabe", false);
                                 }
                                 //if the attribute is not used yet
-                                if (!attribSet.NameIsUsed["AdditionlifieldDataSurfaceTexturesymbol"])
+                                if (!attribSet.NameIsUsed["AllgemeineAngabe"])
                                 {
                                     //Then create an Attribute with value True
-                                    attribSet.Add("AdditionlifieldDataSurfaceTexturesymbol", Inventor.ValueTypeEnum.kBooleanType, true);
+                                    attribSet.Add("AllgemeineAngabe", Inventor.ValueTypeEnum.kBooleanType, true);
                                 }
 
 
-                                PlacementController.isBusy = false;
+                                PlacementController.InBearbeitung = false;
 
-                                // ArrangeSymbols runs only while isEnabled is true, and the flag
-                                // is reset right after.
-                                PlacementController.isEnabled = true;
-                                PlacementController.ArrangeSymbols(symbol);
-                                PlacementController.isEnabled = false;
+                                // Oberflächensammelangabe runs only while CmdBtnSrfTexture_geklickt
+                                // is true, and the flag is reset right after.
+                                PlacementController.CmdBtnSrfTexture_geklickt = true;
+                                PlacementController.Oberflächensammelangabe(symbol);
+                                PlacementController.CmdBtnSrfTexture_geklickt = false;
                                 return;
 
                             }

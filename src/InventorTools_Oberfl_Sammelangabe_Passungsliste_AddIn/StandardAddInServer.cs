@@ -1,4 +1,5 @@
 using Inventor;
+using ITAddInServer2023.Tools;
 
 namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 {
@@ -11,7 +12,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
         public void Activate(ApplicationAddInSite addInSiteObject, bool firstTime)
         {
             _inventorApplication = addInSiteObject.Application;
-            PlacementController = new SurfaceTextureController(_inventorApplication);
+            PlacementController = new SammelangabeEvents(_inventorApplication);
 
             _globalApplicationEvents = _inventorApplication.ApplicationEvents;
             _globalApplicationEvents.OnActivateDocument += _globalApplicationEvents_OnActivateDocument;

@@ -32,6 +32,28 @@ namespace ITAddInServer2023.Tools
         {
             inventorApp = inventorApplication;
             tG = inventorApp.TransientGeometry;
+            appEvents = inventorApp.ApplicationEvents;
+            appEvents.OnActivateDocument += AppEvents_OnActivateDocument;
+            uiEvents = inventorApp.CommandManager.UserInputEvents;
+            uiEvents.OnDrag += UiEvents_OnDrag;
+            uiEvents.OnActivateCommand += UIEvents_OnActivateCommand;
+            uiEvents.OnTerminateCommand += UIEvents_OnTerminateCommand;
+            delay.Tick += Delay_Tick;
+        }
+
+        /// <summary>
+        /// Follows document activation, so the change event of the drawing being edited is watched.
+        /// </summary>
+        private void AppEvents_OnActivateDocument(_Document DocumentObject, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)
+        {
+            if (BeforeOrAfter == EventTimingEnum.kAfter && DocumentObject is DrawingDocument drawDoc)
+            {
+                if (documentEvents != null)
+                    documentEvents.OnChange -= DocumentEvents_OnChange;
+                documentEvents = drawDoc.DocumentEvents;
+                documentEvents.OnChange += DocumentEvents_OnChange;
+            }
+            HandlingCode = HandlingCodeEnum.kEventNotHandled;
         }
 
         /// <summary>
