@@ -63,9 +63,9 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 				return;
 			}
 
-			// A workbook that fails to load also closes the form. ExcelTableCache reports its own
+			// A workbook that fails to load also closes the form. Passung reports its own
 			// errors.
-			if (!ExcelTableCache.LoadWorkbook(_configurationPath))
+			if (!Passung.PassungslisteEinlesen(_configurationPath))
 				Close();
 			#endregion Überprüfung
 		}
@@ -334,7 +334,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 						// A length of 0 or 1 is treated as "no fit given" for that side.
 						if (_ddim.Tolerance.HoleTolerance.Length > 1)
 						{
-							if (ExcelTableCache.TryReadLimits(_max, _ddim.Tolerance.HoleTolerance, out maß, out tol))
+							if (Passung.PassungAuslesen(_max, _ddim.Tolerance.HoleTolerance, out maß, out tol))
 							{
 								addList(_anzahl, _max, _ddim.Tolerance.HoleTolerance, maß, tol);
 							}
@@ -347,7 +347,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 						}
 						if (_ddim.Tolerance.ShaftTolerance.Length > 1)
 						{
-							if (ExcelTableCache.TryReadLimits(_max, _ddim.Tolerance.ShaftTolerance, out maß, out tol))
+							if (Passung.PassungAuslesen(_max, _ddim.Tolerance.ShaftTolerance, out maß, out tol))
 							{
 								addList(_anzahl, _max, _ddim.Tolerance.ShaftTolerance, maß, tol);
 							}
@@ -360,11 +360,11 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 					else if (_ddim.Text.FormattedText.Length > _toleranceformelLength)
 					{
 						string _toleranceInDimension = _ddim.Text.FormattedText;
-						// Keeps only the text after the tolerance marker, so TryReadLimits gets
+						// Keeps only the text after the tolerance marker, so PassungAuslesen gets
 						// just the fit label. Texts not longer than the marker are never cut here.
 						_toleranceInDimension = _toleranceInDimension.Substring(_toleranceInDimension.IndexOf(_toleranceformel) - 1 + _toleranceformelLength);
 						_toleranceInDimension = _toleranceInDimension.Trim();
-						if (ExcelTableCache.TryReadLimits(_max, _toleranceInDimension, out maß, out tol))
+						if (Passung.PassungAuslesen(_max, _toleranceInDimension, out maß, out tol))
 						{
 							addList(_anzahl, _max, _toleranceInDimension, maß, tol);
 						}

@@ -2,6 +2,7 @@ using Inventor;
 using System;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 
 namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 {
@@ -93,9 +94,9 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 
                     string filter = $"{column1} < {wertString} AND {column2} >= {wertString}";
                     // Rows whose first-column value is below the size and whose second-column
-                    // value is at least the size, sorted with the larger deviation first; row 0
-                    // gives the upper and row 1 the lower limit.
-                    DataRow[] dataRows = dsPassungen.Tables[dataTableName].Select(filter, namePassung + " DESC");
+                    // value is at least the size, sorted by the value of the deviation text with
+                    // the larger first; row 0 gives the upper and row 1 the lower limit.
+                    DataRow[] dataRows = dsPassungen.Tables[dataTableName].Select(filter).OrderByDescending(row => double.Parse(FixNumberDecimalSeparator(row[namePassung] as string))).ToArray();
                     if (!(dataRows[0][namePassung] is DBNull))
                     {
                         if (!double.TryParse(FixNumberDecimalSeparator((string)dataRows[0][namePassung]), out obererGrenzwert))
