@@ -19,7 +19,7 @@ namespace Inventor
     public enum ShiftStateEnum { kNone }
     public enum CommandTypesEnum { kShapeEditCmdType }
     public enum ValueTypeEnum { kStringType, kBooleanType }
-    public enum LayDirectionTypeEnum { kNone, kParallel, kPerpendicular, kCrossed, kMultiDirectional, kCircular, kRadial }
+    public enum LayDirectionTypeEnum { kNone, kParallel, kPerpendicular, kCrossed }
     public enum SurfaceTextureTypeEnum { kBasic, kMachiningRequired, kMachiningNotAllowed }
     public enum ToleranceTypeEnum { }
     public enum HorizontalTextAlignmentEnum { }
@@ -192,7 +192,7 @@ namespace Inventor
         internal AttributeSets Owner;
         public Attribute Add(string AttributeName, ValueTypeEnum ValueType, object Value)
         {
-            Attribute attribute = new Attribute { Name = AttributeName, ValueType = ValueType, Value = Value };
+            Attribute attribute = new Attribute { Name = AttributeName, Value = Value };
             List.Add(attribute);
             return attribute;
         }
@@ -202,7 +202,6 @@ namespace Inventor
     public class Attribute : INamed
     {
         public string Name { get; internal set; }
-        public ValueTypeEnum ValueType { get; internal set; }
         public object Value { get; set; }
     }
 
@@ -247,13 +246,12 @@ namespace Inventor
 
     public class Transaction
     {
-        public string DisplayName { get; internal set; }
         public void End() { }
     }
 
     public class TransactionManager
     {
-        public Transaction StartTransaction(_Document Document, string DisplayName) => new Transaction { DisplayName = DisplayName };
+        public Transaction StartTransaction(_Document Document, string DisplayName) => new Transaction();
     }
 
     public class CommandManager
@@ -406,14 +404,13 @@ namespace Inventor
     {
         public StylesManager()
         {
-            SurfaceTextureStyles.List.Add(new SurfaceTextureStyle { Name = "Standard", InUse = true });
+            SurfaceTextureStyles.List.Add(new SurfaceTextureStyle { InUse = true });
         }
         public Items<SurfaceTextureStyle> SurfaceTextureStyles { get; } = new Items<SurfaceTextureStyle>();
     }
 
     public class SurfaceTextureStyle
     {
-        public string Name { get; internal set; }
         public bool InUse { get; internal set; }
         public TextStyle TextStyle { get; } = new TextStyle();
     }
@@ -552,7 +549,7 @@ namespace Inventor
     {
         public SketchedSymbol Add(SketchedSymbolDefinition SketchedSymbolDefinition, Point2d Position, double Rotation = 0, double Scale = 1, object PromptStrings = null)
         {
-            SketchedSymbol symbol = new SketchedSymbol { Definition = SketchedSymbolDefinition, Position = Position.Copy(), Rotation = Rotation, Scale = Scale, Owner = List };
+            SketchedSymbol symbol = new SketchedSymbol { Definition = SketchedSymbolDefinition, Position = Position.Copy(), Scale = Scale, Owner = List };
             List.Add(symbol);
             return symbol;
         }
@@ -563,7 +560,6 @@ namespace Inventor
         public SketchedSymbolDefinition Definition { get; internal set; }
         public string Name => Definition.Name;
         public Point2d Position { get; set; }
-        public double Rotation { get; set; }
         public double Scale { get; set; }
     }
 
@@ -636,7 +632,6 @@ namespace Inventor
 
     public class TextBox
     {
-        public string Text { get; internal set; }
         public HorizontalTextAlignmentEnum HorizontalJustification { get; set; }
         public VerticalTextAlignmentEnum VerticalJustification { get; set; }
     }
@@ -645,7 +640,7 @@ namespace Inventor
     {
         public TextBox AddByRectangle(Point2d FirstCorner, Point2d SecondCorner, string FormattedText)
         {
-            TextBox textBox = new TextBox { Text = FormattedText };
+            TextBox textBox = new TextBox();
             List.Add(textBox);
             return textBox;
         }
@@ -655,7 +650,6 @@ namespace Inventor
 
     public class GeneralNote : SheetObject
     {
-        public string Text { get; internal set; }
         public Box2d RangeBox { get; internal set; }
     }
 
@@ -667,7 +661,7 @@ namespace Inventor
         {
             double fontSize = TextStyle?.FontSize ?? 0.35;
             Box2d box = new Box2d { MinPoint = FirstCorner.Copy(), MaxPoint = new Point2d(FirstCorner.X + TextWidth(FormattedText, fontSize), FirstCorner.Y + fontSize) };
-            GeneralNote note = new GeneralNote { Text = FormattedText, RangeBox = box, Owner = List };
+            GeneralNote note = new GeneralNote { RangeBox = box, Owner = List };
             List.Add(note);
             return note;
         }

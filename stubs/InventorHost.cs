@@ -126,6 +126,7 @@ namespace Inventor
             list.Items.Clear();
             if (Sheet == null)
                 return;
+            sheets.SelectedIndex = Drawing.Sheets.List.IndexOf(Sheet);
             foreach (SurfaceTextureSymbol symbol in Sheet.SurfaceTextureSymbols)
             {
                 IEnumerable<string> texts = typeof(SurfaceTextureSymbol).GetProperties().Where(p => p.PropertyType == typeof(string))

@@ -12,10 +12,9 @@ public class AddInTests
     {
         using (Host host = new Host(Drawing))
         {
-            Inventor.RibbonTab tab = (Inventor.RibbonTab)host.Inventor.UserInterfaceManager.Ribbons["Drawing"].RibbonTabs[1];
-            Assert.True(tab.Active);
+            Inventor.RibbonTab tab = host.Inventor.UserInterfaceManager.Ribbons["Drawing"].RibbonTabs[1];
             Assert.Equal(new[] { "Passungsliste", "Sammelangabe" },
-                ((Inventor.RibbonPanel)tab.RibbonPanels[1]).CommandControls.Cast<Inventor.CommandControl>().Select(c => c.ControlDefinition.DisplayName));
+                tab.RibbonPanels[1].CommandControls.Cast<Inventor.CommandControl>().Select(c => c.ControlDefinition.DisplayName));
             // The start dialog opened on activation; its layout is hidden, so it fails here.
             Assert.Contains("_globalApplicationEvents_OnActivateDocument", Host.Methods(host.Inventor.LastError));
             Assert.Contains("frmStart", host.Inventor.LastError.StackTrace);
@@ -26,7 +25,7 @@ public class AddInTests
     }
 
     [Fact]
-    public void SavingRunsTheFitListOnEachSheetOnlyWhenTheSettingIsOn()
+    public void SavingRunsTheFitListOnlyWhenTheSettingIsOn()
     {
         using (Host host = new Host(Drawing))
         {

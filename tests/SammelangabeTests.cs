@@ -34,7 +34,7 @@ public class SammelangabeTests
             Assert.Equal(new[] { "Ra 0,8", "Ra 1,6", "Ra 3,2" }, host.SamplingLengths(copies));
             Assert.Equal("geschliffen", copies[0].ProductionMethod);
             Assert.Equal(new[] { "KlammerAuf", "KlammerZu" }, Brackets(host));
-            SketchedSymbol open = (SketchedSymbol)host.Sheet.SketchedSymbols[1], close = (SketchedSymbol)host.Sheet.SketchedSymbols[2];
+            SketchedSymbol open = host.Sheet.SketchedSymbols[1], close = host.Sheet.SketchedSymbols[2];
             Assert.True(general.Position.X < open.Position.X && open.Position.X < copies[0].Position.X && copies[2].Position.X < close.Position.X);
             Assert.All(copies, c => Assert.Equal(general.Position.Y, c.Position.Y));
 
@@ -92,7 +92,7 @@ public class SammelangabeTests
             Assert.Equal(14, general.Position.Y);
             Assert.True(Host.PumpUntil(() => host.Copies().All(c => c.Position.Y == 14)));
             Assert.Equal(new[] { "Ra 0,8", "Ra 1,6", "Ra 3,2" }, host.SamplingLengths(host.Copies()));
-            Assert.Equal(14, ((SketchedSymbol)host.Sheet.SketchedSymbols[1]).Position.Y);
+            Assert.Equal(14, host.Sheet.SketchedSymbols[1].Position.Y);
         }
     }
 
