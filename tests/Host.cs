@@ -60,6 +60,21 @@ sealed class Host : IDisposable
         Inventor.MainWindow.Dispose();
     }
 
+    /// <summary>Runs action with the thread's culture set to culture.</summary>
+    public static void InCulture(string culture, Action action)
+    {
+        System.Globalization.CultureInfo before = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(culture);
+        try
+        {
+            action();
+        }
+        finally
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = before;
+        }
+    }
+
     /// <summary>Runs the message loop until done() holds or the time is up.</summary>
     public static bool PumpUntil(Func<bool> done, int milliseconds = 5000)
     {

@@ -3,7 +3,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Text;
-using System.Threading;
 using InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn;
 using Xunit;
 
@@ -79,18 +78,12 @@ public class PassungTests
     [InlineData("en-US")]
     public void SizesAndDeviationsWithEitherDecimalSeparatorAreReadUnderEachCulture(string culture)
     {
-        CultureInfo before = Thread.CurrentThread.CurrentCulture;
-        Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
-        try
+        Host.InCulture(culture, () =>
         {
             LoadFitTable();
             Assert.Equal((5.5, -5.5), Limits(12.5, "JS6"));
             Assert.Equal((4.5, -4.5), Limits(9.5, "JS6"));
-        }
-        finally
-        {
-            Thread.CurrentThread.CurrentCulture = before;
-        }
+        });
     }
 
     [Fact]

@@ -1,6 +1,4 @@
-using System.Globalization;
 using System.Linq;
-using System.Threading;
 using Inventor;
 using ITAddInServer2023.Tools;
 using Xunit;
@@ -101,9 +99,7 @@ public class SammelangabeTests
     [InlineData("en-US")]
     public void CopiesAreOrderedByTheNumberInTheSamplingLengthWrittenWithCommaOrDot(string culture)
     {
-        CultureInfo before = Thread.CurrentThread.CurrentCulture;
-        Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
-        try
+        Host.InCulture(culture, () =>
         {
             using (Host host = new Host("sheet|A|42|29.7", "symbol|1|1|SamplingLength=Ra 12,5", "symbol|1|1|SamplingLength=Rz 6.3", "symbol|1|1|SamplingLength=Ra 0.8", "symbol|1|1|SamplingLength=Ra 3,2"))
             {
@@ -111,11 +107,7 @@ public class SammelangabeTests
                 symbols.Sort(new SammelangabeEvents.SortOberflächenangaben());
                 Assert.Equal(new[] { "Ra 0.8", "Ra 3,2", "Rz 6.3", "Ra 12,5" }, host.SamplingLengths(symbols.ToArray()));
             }
-        }
-        finally
-        {
-            Thread.CurrentThread.CurrentCulture = before;
-        }
+        });
     }
 
     [Fact]
