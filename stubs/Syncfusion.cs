@@ -75,15 +75,19 @@ namespace Syncfusion.Windows.Forms
 
 namespace Syncfusion.Windows.Forms.Tools
 {
-    public class TextBoxExt : TextBox
+    public class TextBoxExt : TextBox, System.ComponentModel.ISupportInitialize
     {
         public Size BeforeTouchSize { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
-    public class CheckBoxAdv : CheckBox
+    public class CheckBoxAdv : CheckBox, System.ComponentModel.ISupportInitialize
     {
         public bool AccessibilityEnabled { get; set; }
         public Size BeforeTouchSize { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class RadioButtonAdv : RadioButton, System.ComponentModel.ISupportInitialize

@@ -21,6 +21,7 @@ public class AddInTests
 
             host.RibbonButton("Passungsliste_StandAlone").PerformClick();
             Assert.Contains("_buttonDefinitionPassungErstellen_OnExecute", Host.Methods(host.Inventor.LastError));
+            Assert.IsType<System.NotSupportedException>(host.Inventor.LastError);
         }
     }
 
