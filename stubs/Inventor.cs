@@ -213,13 +213,7 @@ namespace Inventor
         public Point2d Copy() => new Point2d(X, Y);
     }
 
-    public class Point
-    {
-        internal Point(double x, double y, double z) { X = x; Y = y; Z = z; }
-        public double X { get; set; }
-        public double Y { get; set; }
-        public double Z { get; set; }
-    }
+    public class Point { internal Point() { } }
 
     public class Box2d
     {
@@ -230,7 +224,6 @@ namespace Inventor
     public class TransientGeometry
     {
         public Point2d CreatePoint2d(double XCoord = 0, double YCoord = 0) => new Point2d(XCoord, YCoord);
-        public Point CreatePoint(double XCoord = 0, double YCoord = 0, double ZCoord = 0) => new Point(XCoord, YCoord, ZCoord);
         public Box2d CreateBox2d() => new Box2d();
     }
 
@@ -271,12 +264,17 @@ namespace Inventor
         }
     }
 
-    public class ButtonDefinition : INamed
+    /// <summary>A button, tab or panel: shown under its display name, found by its internal name.</summary>
+    public abstract class RibbonItem : INamed
     {
-        internal Application Application;
         public string DisplayName { get; internal set; }
         public string InternalName { get; internal set; }
         string INamed.Name => InternalName;
+    }
+
+    public class ButtonDefinition : RibbonItem
+    {
+        internal Application Application;
         public event ExecuteEventHandler OnExecute;
         public event HelpEventHandler OnHelp;
         public bool Execute2(bool Synchronous)
@@ -311,12 +309,9 @@ namespace Inventor
         }
     }
 
-    public class RibbonTab : INamed
+    public class RibbonTab : RibbonItem
     {
         internal HostWindow Window;
-        public string DisplayName { get; internal set; }
-        public string InternalName { get; internal set; }
-        string INamed.Name => InternalName;
         public RibbonPanels RibbonPanels { get; } = new RibbonPanels();
         public bool Active { get => Window.ActiveRibbonTab == this; set { if (value) Window.ActiveRibbonTab = this; } }
     }
@@ -333,11 +328,8 @@ namespace Inventor
         }
     }
 
-    public class RibbonPanel : INamed
+    public class RibbonPanel : RibbonItem
     {
-        public string DisplayName { get; internal set; }
-        public string InternalName { get; internal set; }
-        string INamed.Name => InternalName;
         public CommandControls CommandControls { get; } = new CommandControls();
     }
 

@@ -228,8 +228,7 @@ namespace Inventor
 
         private void RaiseDrag(DragStateEnum state)
         {
-            TransientGeometry geometry = application.TransientGeometry;
-            application.Raise(application.CommandManager.UserInputEvents.DragHandlers, state, ShiftStateEnum.kNone, geometry.CreatePoint(), geometry.CreatePoint2d(), application.ActiveView, new NameValueMap(), null);
+            application.Raise(application.CommandManager.UserInputEvents.DragHandlers, state, ShiftStateEnum.kNone, new Point(), application.TransientGeometry.CreatePoint2d(), application.ActiveView, new NameValueMap(), null);
         }
 
         private void MoveSelection(double dx, double dy)

@@ -1,5 +1,5 @@
 // Stand-in for Syncfusion's WinForms controls, which are not served: small subclasses of the
-// WinForms controls with the members the add-in calls. RegisterLicense keeps the key it is given
+// WinForms controls with the members the add-in calls. RegisterLicense takes the key it is given
 // and checks nothing.
 using System;
 using System.Drawing;
@@ -9,8 +9,7 @@ namespace Syncfusion.Licensing
 {
     public static class SyncfusionLicenseProvider
     {
-        public static string LicenseKey { get; private set; }
-        public static void RegisterLicense(string licenseKey) => LicenseKey = licenseKey;
+        public static void RegisterLicense(string licenseKey) { }
     }
 }
 
