@@ -249,17 +249,12 @@ internal class SurfaceTextureController
                     continue;
                 }
 
-                bool alreadyFound = false;
-                // A symbol is skipped when the list already holds an equal one, or when the list
-                // holds one equal to the reference mark.
+                // A symbol is skipped when it equals the reference mark, or when the list already
+                // holds an equal one.
+                bool alreadyFound = EqualsSymbols(testSym, buildUp);
                 foreach (var joinSym in newToAdd)
                 {
-                    if (EqualsSymbols(joinSym, buildUp))
-                    {
-                        alreadyFound = true;
-                        break;
-                    }
-                    else if (EqualsSymbols(joinSym, testSym))
+                    if (EqualsSymbols(joinSym, testSym))
                     {
                         alreadyFound = true;
                         break;
@@ -366,6 +361,9 @@ internal class SurfaceTextureController
         }
         catch
         {
+            // A failure midway drops the edits made so far, so no partial collection is kept.
+            addRaTransaction.Abort();
+            addRaTransaction = null;
             MessageBoxAdv.Show(System.Windows.Forms.Control.FromHandle(
                 (IntPtr)m_inventorApplication.MainFrameHWND),
                 Translator.Translate(ResourceStrings.GetString(33858), ResourceArrays.GetInt(9), "", ""),
@@ -376,9 +374,9 @@ internal class SurfaceTextureController
         finally
         {
             // Runs on every exit, including the early return when nothing changed, so the
-            // transaction is always ended and isBusy is cleared.
+            // transaction is ended unless it was aborted, and isBusy is cleared.
             isBusy = false;
-            addRaTransaction.End();
+            addRaTransaction?.End();
         }
         return;
     }
@@ -662,9 +660,9 @@ internal class SurfaceTextureController
 
         /// <summary>
         /// Collects digits in order. A comma or dot after the first digit becomes the current
-        /// culture's decimal separator, and other characters are dropped. Example: "Ra 3,2" gives
-        /// "3" then separator then "2", so 3.2. Null, empty or digit-free input returns the
-        /// fallback value.
+        /// culture's decimal separator, a second one ends the number, and other characters are
+        /// dropped. Example: "Ra 3,2" gives "3" then separator then "2", so 3.2. Null, empty or
+        /// digit-free input returns the fallback value.
         /// </summary>
         private double GetSecondRa(string input)
         {
@@ -690,6 +688,9 @@ internal class SurfaceTextureController
                 {
                     if (testString.Length > 0)
                     {
+                        // A second comma or dot ends the number, so only the first one counts.
+                        if ((letterChar == ',' || letterChar == '.') && testString.Contains(System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator))
+                            break;
                         switch (letterChar)
                         {
                             case ',':

@@ -240,6 +240,7 @@ namespace Inventor
     public class Transaction
     {
         public void End() { }
+        public void Abort() { }
     }
 
     public class TransactionManager

@@ -209,15 +209,17 @@ namespace Inventor
         /// <summary>Drags the selection by dx, dy (cm), as a person does with the mouse.</summary>
         public void DragSelection(double dx, double dy)
         {
-            BeginDrag();
+            if (!BeginDrag())
+                return;
             MoveSelection(dx, dy);
             EndDrag();
         }
 
-        private void BeginDrag()
+        /// <summary>A handler that reports the drag begin handled takes over: the host moves nothing.</summary>
+        private bool BeginDrag()
         {
-            dragging = true;
-            RaiseDrag(DragStateEnum.kDragBegin);
+            dragging = !RaiseDrag(DragStateEnum.kDragBegin);
+            return dragging;
         }
 
         private void EndDrag()
@@ -226,9 +228,11 @@ namespace Inventor
             RaiseDrag(DragStateEnum.kDragEnd);
         }
 
-        private void RaiseDrag(DragStateEnum state)
+        private bool RaiseDrag(DragStateEnum state)
         {
-            application.Raise(application.CommandManager.UserInputEvents.DragHandlers, state, ShiftStateEnum.kNone, new Point(), application.TransientGeometry.CreatePoint2d(), application.ActiveView, new NameValueMap(), null);
+            object[] args = { state, ShiftStateEnum.kNone, new Point(), application.TransientGeometry.CreatePoint2d(), application.ActiveView, new NameValueMap(), null };
+            application.Raise(application.CommandManager.UserInputEvents.DragHandlers, args);
+            return args[6] is HandlingCodeEnum.kEventHandled;
         }
 
         private void MoveSelection(double dx, double dy)
@@ -285,8 +289,11 @@ namespace Inventor
             System.Drawing.Point from = pressedAt.Value;
             if (!dragging && Math.Abs(e.X - from.X) + Math.Abs(e.Y - from.Y) < 4)
                 return;
-            if (!dragging)
-                BeginDrag();
+            if (!dragging && !BeginDrag())
+            {
+                pressedAt = null;
+                return;
+            }
             MoveSelection((e.X - from.X) / DrawScale, -(e.Y - from.Y) / DrawScale);
             pressedAt = e.Location;
         }

@@ -87,6 +87,22 @@ public class PassungTests
     }
 
     [Fact]
+    public void TheCachedTableGivesTheFirstTwoFilledRowsOfASizeAsMaximumAndMinimum()
+    {
+        System.Data.DataTable table = new System.Data.DataTable("Bohrung");
+        table.Columns.Add("Soll", typeof(int));
+        table.Columns.Add("VonBis", typeof(int));
+        table.Columns.Add("H7");
+        table.Rows.Add(10, 10, null);
+        table.Rows.Add(10, 10, "0.015");
+        table.Rows.Add(10, 10, "0");
+        ExcelTableCache.Workbook = new System.Data.DataSet();
+        ExcelTableCache.Workbook.Tables.Add(table);
+        Assert.True(ExcelTableCache.TryReadLimits(10, "H7", out double maximum, out double minimum));
+        Assert.Equal((0.015, 0), (maximum, minimum));
+    }
+
+    [Fact]
     public void AnUnreadableFileGivesFalseAfterItsMessage()
     {
         string path = Path.GetTempFileName();

@@ -80,10 +80,15 @@ public class SammelangabeTests
     }
 
     [Fact]
-    public void DraggingTheGeneralSymbolRebuildsTheNoteBesideItOnceTheMouseIsUp()
+    public void DraggingMovesAnySymbolAndDraggingTheGeneralSymbolRebuildsTheNoteBesideItOnceTheMouseIsUp()
     {
         using (Host host = new Host(Drawing))
         {
+            SurfaceTextureSymbol plain = host.Symbol("Ra 1,6");
+            host.Drawing.SelectSet.Select(plain);
+            host.Inventor.MainWindow.DragSelection(1, 0);
+            Assert.Equal(21, plain.Position.X);
+
             SurfaceTextureSymbol general = host.Symbol("Ra 6,3");
             host.ChooseGeneralSymbol(general);
             host.Inventor.MainWindow.DragSelection(2, -10);
@@ -97,23 +102,23 @@ public class SammelangabeTests
     [Theory]
     [InlineData("de-DE")]
     [InlineData("en-US")]
-    public void CopiesAreOrderedByTheNumberInTheSamplingLengthWrittenWithCommaOrDot(string culture)
+    public void CopiesAreOrderedByTheFirstNumberInTheSamplingLengthWrittenWithCommaOrDot(string culture)
     {
         Host.InCulture(culture, () =>
         {
-            using (Host host = new Host("sheet|A|42|29.7", "symbol|1|1|SamplingLength=Ra 12,5", "symbol|1|1|SamplingLength=Rz 6.3", "symbol|1|1|SamplingLength=Ra 0.8", "symbol|1|1|SamplingLength=Ra 3,2"))
+            using (Host host = new Host("sheet|A|42|29.7", "symbol|1|1|SamplingLength=Ra 12,5", "symbol|1|1|SamplingLength=Rz 6.3", "symbol|1|1|SamplingLength=Ra 0.8", "symbol|1|1|SamplingLength=Ra 3,2", "symbol|1|1|SamplingLength=Ra 1,6 / 0,8"))
             {
                 var symbols = host.Sheet.SurfaceTextureSymbols.Cast<SurfaceTextureSymbol>().ToList();
                 symbols.Sort(new SammelangabeEvents.SortOberflächenangaben());
-                Assert.Equal(new[] { "Ra 0.8", "Ra 3,2", "Rz 6.3", "Ra 12,5" }, host.SamplingLengths(symbols.ToArray()));
+                Assert.Equal(new[] { "Ra 0.8", "Ra 1,6 / 0,8", "Ra 3,2", "Rz 6.3", "Ra 12,5" }, host.SamplingLengths(symbols.ToArray()));
             }
         });
     }
 
     [Fact]
-    public void TheNoteLeavesOutSingleLettersAndMergesEqualSymbolsWhateverTheCaseOfTheSamplingLength()
+    public void TheNoteLeavesOutSingleLettersAndSymbolsEqualToTheGeneralOneAndMergesEqualSymbolsWhateverTheCaseOfTheSamplingLength()
     {
-        using (Host host = new Host("sheet|A|42|29.7", "symbol|1|20|SamplingLength=Ra 6,3", "symbol|5|5|SamplingLength=x", "symbol|9|5|SamplingLength=Y",
+        using (Host host = new Host("sheet|A|42|29.7", "symbol|1|20|SamplingLength=Ra 6,3", "symbol|3|5|SamplingLength=Ra 6,3", "symbol|5|5|SamplingLength=x", "symbol|9|5|SamplingLength=Y",
             "symbol|13|5|SamplingLength=5", "symbol|17|5|SamplingLength=xy", "symbol|21|5|SamplingLength=Ra 3,2", "symbol|25|5|SamplingLength=RA 3,2",
             "symbol|29|5|SamplingLength=Ra 3,2|ProductionMethod=gedreht"))
         {

@@ -98,6 +98,8 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 			// before anything is shown.
 			if (_application.ActiveDocumentType != DocumentTypeEnum.kDrawingDocumentObject)
 			{
+				// Nothing was loaded yet, so closing must not save the fields over the settings.
+				this.FormClosing -= FrmMain_FormClosing;
 				this.Close();
 				return;
 			}
@@ -106,10 +108,6 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 			_unitsOfMeasure = _application.ActiveDocument.UnitsOfMeasure;
 			_transientGeometry = _application.TransientGeometry;
 			DrawingDocument _oDoc = (DrawingDocument)_application.ActiveDocument;
-			// When a table from an earlier run is found, the place button gets a different label
-			// and the old settings are restored.
-			if (SymbolVorhanden(_oDoc.ActiveSheet))
-				btnPlatzieren.Text = Translator.Translate(ResourceStrings.GetString(34162), ResourceArrays.GetInt(35), "", "");
 			// Makes the Inventor main window the owner, so this borderless form stays in front of
 			// it.
 			User32DllHelper.SetWindowLongPtr64(this.Handle, User32DllHelper.GWLParameter.GWLP_WNDPARENT, (IntPtr)_application.MainFrameHWND);
@@ -165,9 +163,12 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 			new ExpressionTextBoxValidator(_unitsOfMeasure, txtToleranceHeight);
 			new ExpressionTextBoxValidator(_unitsOfMeasure, txtWidthColumnDimension);
 			new ExpressionTextBoxValidator(_unitsOfMeasure, txtWidthColumnTol);
-			// Runs after SymbolVorhanden, so the radio selection restored there is overwritten by
-			// the saved settings.
 			InitializeFields();
+			// Runs after the saved settings are loaded, so the table is looked up under the saved
+			// name. When a table from an earlier run is found, the place button gets a different
+			// label and the position stored on the table is restored.
+			if (SymbolVorhanden(_oDoc.ActiveSheet))
+				btnPlatzieren.Text = Translator.Translate(ResourceStrings.GetString(34162), ResourceArrays.GetInt(35), "", "");
 		}
 
 		public bool SymbolVorhanden(Sheet oSheet)
@@ -357,12 +358,13 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 							}
 						}
 					}
-					else if (_ddim.Text.FormattedText.Length > _toleranceformelLength)
+					else if (_ddim.Text.FormattedText.Length > _toleranceformelLength && _ddim.Text.FormattedText.Contains(_toleranceformel))
 					{
 						string _toleranceInDimension = _ddim.Text.FormattedText;
 						// Keeps only the text after the tolerance marker, so PassungAuslesen gets
-						// just the fit label. Texts not longer than the marker are never cut here.
-						_toleranceInDimension = _toleranceInDimension.Substring(_toleranceInDimension.IndexOf(_toleranceformel) - 1 + _toleranceformelLength);
+						// just the fit label. Texts without the marker, or not longer than it, are
+						// never cut here.
+						_toleranceInDimension = _toleranceInDimension.Substring(_toleranceInDimension.IndexOf(_toleranceformel) + _toleranceformelLength);
 						_toleranceInDimension = _toleranceInDimension.Trim();
 						if (Passung.PassungAuslesen(_max, _toleranceInDimension, out maß, out tol))
 						{

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using System.Diagnostics;
 using System.Drawing.Imaging;
 using System.Data;
+using System.Linq;
 using IT2023Translate;
 using Syncfusion.Windows.Forms;
 
@@ -114,10 +115,11 @@ static class ExcelTableCache
                 // The same size must appear in both of the first two columns, e.g. "Soll=10 And
                 // VonBis=10".
                 string strFilter = Sollspalte + "=" + Soll_DataTable + " And " + VonBisspalte + "=" + Soll_DataTable;
-                // The second argument is a sort expression, not a filter. Row 0 is read as the
-                // maximum and row 1 as the minimum, so each size needs two matching rows. If there
-                // are fewer, the index throws, the catch swallows it and the method returns false.
-                dcPassung = Workbook.Tables[strTable].Select(strFilter, Passung + " is not null");
+                // Only rows with a value in the fit's column count, the larger value first. Row 0
+                // is read as the maximum and row 1 as the minimum, so each size needs two matching
+                // rows. If there are fewer, the index throws, the catch swallows it and the method
+                // returns false.
+                dcPassung = Workbook.Tables[strTable].Select(strFilter + " And " + Passung + " is not null").OrderByDescending(row => double.Parse(NormalizeDecimalSeparator((string)row[Passung]))).ToArray();
                 
                 //wenn eine Passung gefunden wird
                 if (dcPassung[0][Passung] is not DBNull)
@@ -198,6 +200,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
                         _ribbonTab1.Active = true;
                         frmStart dialog = new frmStart();
                         dialog.ShowDialog(Control.FromHandle((IntPtr)_inventorApplication.ActiveView.HWND));
+                        dialog.Dispose();
 
                     }
                 }
@@ -317,6 +320,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 
             catch (Exception)
             {
+                PlacementController.InBearbeitung = false;
                 Syncfusion.Windows.Forms.MessageBoxAdv.Show(Control.FromHandle((IntPtr)_inventorApplication.MainFrameHWND), "Bitte Rauheitssymbol anklicken!", "SurfaceTextureSymbol", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 

@@ -58,14 +58,14 @@ namespace ITAddInServer2023.Tools
 
         /// <summary>
         /// Only a drag begin on a single selected symbol that carries the "Sammelangabe" set starts
-        /// the mouse hook; every other drag state is passed on unhandled.
+        /// the mouse hook; every drag state is passed on unhandled, so the host still drags.
         /// </summary>
         private void UiEvents_OnDrag(DragStateEnum DragState, ShiftStateEnum ShiftKeys, Point ModelPosition, Point2d ViewPosition, Inventor.View View, NameValueMap AdditionalInfo, out HandlingCodeEnum HandlingCode)
         {
             switch (DragState)
             {
                 case DragStateEnum.kDragBegin:
-                    HandlingCode = HandlingCodeEnum.kEventHandled;
+                    HandlingCode = HandlingCodeEnum.kEventNotHandled;
                     Document doc = (Document)inventorApp.ActiveDocument;
                     if (doc.SelectSet.Count == 1)
                     {
@@ -285,16 +285,11 @@ namespace ITAddInServer2023.Tools
                     }
                     if (istSammelangabe == false)
                     {
-                        bool hinzufügen = false;
+                        // A symbol that matches the general symbol, or an entry already in
+                        // noList, stays out of noList.
+                        bool hinzufügen = SindIdentisch(oSurfaceTextureSymbol, allgemeineAngabe);
                         foreach (SurfaceTextureSymbol item in noList)
                         {
-                            // An entry that matches the general symbol also keeps the current
-                            // symbol out of noList.
-                            if (SindIdentisch(item, allgemeineAngabe))
-                            {
-                                hinzufügen = true;
-                                break;
-                            }
                             if (SindIdentisch(item, oSurfaceTextureSymbol))
                             {
                                 hinzufügen = true;
@@ -408,13 +403,16 @@ namespace ITAddInServer2023.Tools
             }
             catch 
             {
+                // A failure midway drops the edits made so far, so no partial note is kept.
+                oTransaction.Abort();
+                oTransaction = null;
                 MessageBoxAdv.Show(Control.FromHandle(new IntPtr(inventorApp.MainFrameHWND)),
                 IT2023Translate.Translator.Translate("Unbekannter Fehler", 12202),
                 IT2023Translate.Translator.Translate("Sammelangabe für Oberflächenzeichen", 12200),
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             InBearbeitung = false;
-            oTransaction.End();
+            oTransaction?.End();
         }
         private SurfaceTextureStyle GetActiveSurfaceTextureStyle(DrawingDocument oDrawDoc)
         {
@@ -700,7 +698,7 @@ namespace ITAddInServer2023.Tools
 
             /// <summary>
             /// Keeps only digits, and commas or dots that follow a digit, so "Ra 3,2" gives 3.2 in
-            /// the current culture; other text gives 0.
+            /// the current culture, up to a second comma or dot; other text gives 0.
             /// </summary>
             private double DoubleFromString(String s)
             {
@@ -721,6 +719,9 @@ namespace ITAddInServer2023.Tools
                     }
                     else
                     {
+                        // A second comma or dot ends the number, so only the first one counts.
+                        if ((term1 == ',' || term1 == '.') && strTemp.Contains(defaultNumberDecimalSeparator))
+                            break;
                         if (strTemp.Length > 0 && term1 == ',')
                         {
                             strTemp += defaultNumberDecimalSeparator;

@@ -56,10 +56,13 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn.Tools
         },
                                     ColorAdjustType.Bitmap);
 
+                                // A copy is the source, as an image cannot be drawn onto itself.
+                                using (Image source = (Image)img.Clone())
                                 using (Graphics g = Graphics.FromImage(img))
                                 {
-                                    g.DrawImage(img, new Rectangle(Point.Empty, img.Size), 0, 0, img.Width, img.Height, GraphicsUnit.Pixel, imageAttributes);
+                                    g.DrawImage(source, new Rectangle(Point.Empty, img.Size), 0, 0, img.Width, img.Height, GraphicsUnit.Pixel, imageAttributes);
                                 }
+                                imageAttributes.Dispose();
 
                             }
                             catch
