@@ -87,7 +87,7 @@ public class PassungTests
     }
 
     [Fact]
-    public void TheCachedTableGivesTheFirstTwoFilledRowsOfASizeAsMaximumAndMinimum()
+    public void TheCachedTableSkipsEmptyRowsAndGivesTheLargerValueOfASizeAsMaximumAndTheOtherAsMinimum()
     {
         System.Data.DataTable table = new System.Data.DataTable("Bohrung");
         table.Columns.Add("Soll", typeof(int));
