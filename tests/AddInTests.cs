@@ -31,7 +31,7 @@ public class AddInTests
         using (Host host = new Host(Drawing))
         {
             host.Inventor.MainWindow.Save();
-            Assert.DoesNotContain("_globalApplicationEvents_OnActivateEditor", Host.Methods(host.Inventor.LastError));
+            Assert.DoesNotContain("_globalApplicationEvents_OnSaveDocument", Host.Methods(host.Inventor.LastError));
         }
         Settings.Default.Passungsliste_BeimSpeichern = true;
         try
@@ -39,7 +39,7 @@ public class AddInTests
             using (Host host = new Host(Drawing))
             {
                 host.Inventor.MainWindow.Save();
-                Assert.Contains("_globalApplicationEvents_OnActivateEditor", Host.Methods(host.Inventor.LastError));
+                Assert.Contains("_globalApplicationEvents_OnSaveDocument", Host.Methods(host.Inventor.LastError));
             }
         }
         finally
@@ -49,8 +49,8 @@ public class AddInTests
     }
 
     [Theory]
-    [InlineData("Passungsliste_StandAlone", "WebAufrufer")]
-    [InlineData("Sammelangabe_StandAlone", "WebAufrufer1")]
+    [InlineData("Passungsliste_StandAlone", "WebAufruferPassungsliste")]
+    [InlineData("Sammelangabe_StandAlone", "WebAufruferSammelangabe")]
     public void F1OnAButtonOpensItsHelpPage(string button, string handler)
     {
         using (Host host = new Host())

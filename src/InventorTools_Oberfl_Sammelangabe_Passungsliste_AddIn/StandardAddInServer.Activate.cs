@@ -17,22 +17,22 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             _globalApplicationEvents = _inventorApplication.ApplicationEvents;
             _globalApplicationEvents.OnActivateDocument += _globalApplicationEvents_OnActivateDocument;
             if (Properties.Settings.Default.Passungsliste_BeimSpeichern)
-                _globalApplicationEvents.OnSaveDocument += _globalApplicationEvents_OnActivateEditor;
+                _globalApplicationEvents.OnSaveDocument += _globalApplicationEvents_OnSaveDocument;
 
             string clientId = "{CC6E390C-514D-44A8-A54C-33AE8599526F}";
             ControlDefinitions controlDefinitions = _inventorApplication.CommandManager.ControlDefinitions;
             _buttonDefinitionPassungErstellen = controlDefinitions.AddButtonDefinition("Passungsliste", "Passungsliste_StandAlone", CommandTypesEnum.kShapeEditCmdType, clientId);
             _buttonDefinitionPassungErstellen.OnExecute += _buttonDefinitionPassungErstellen_OnExecute;
-            _buttonDefinitionPassungErstellen.OnHelp += WebAufrufer;
-            _buttonDefinitionInfo = controlDefinitions.AddButtonDefinition("Sammelangabe", "Sammelangabe_StandAlone", CommandTypesEnum.kShapeEditCmdType, clientId);
-            _buttonDefinitionInfo.OnExecute += _buttonDefinitionPassungsdialog_OnExecute;
-            _buttonDefinitionInfo.OnHelp += WebAufrufer1;
+            _buttonDefinitionPassungErstellen.OnHelp += WebAufruferPassungsliste;
+            _buttonDefinitionSammelangabe = controlDefinitions.AddButtonDefinition("Sammelangabe", "Sammelangabe_StandAlone", CommandTypesEnum.kShapeEditCmdType, clientId);
+            _buttonDefinitionSammelangabe.OnExecute += _buttonDefinitionSammelangabe_OnExecute;
+            _buttonDefinitionSammelangabe.OnHelp += WebAufruferSammelangabe;
 
             // No icons: the picture conversion (ImageToPictureConverter) is not implemented under Mono.
             _ribbonTab1 = _inventorApplication.UserInterfaceManager.Ribbons["Drawing"].RibbonTabs.Add("Zeichnungswerkzeuge", "id_TabZeichnungswerkzeuge", clientId);
             RibbonPanel panel = _ribbonTab1.RibbonPanels.Add("Passungsliste / Sammelangabe", "id_PanelPassungSammelangabe", clientId);
             panel.CommandControls.AddButton(_buttonDefinitionPassungErstellen, true);
-            panel.CommandControls.AddButton(_buttonDefinitionInfo, true);
+            panel.CommandControls.AddButton(_buttonDefinitionSammelangabe, true);
         }
     }
 }

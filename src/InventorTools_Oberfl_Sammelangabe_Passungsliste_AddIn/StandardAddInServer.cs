@@ -170,7 +170,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
         private Inventor.RibbonTab _ribbonTab1;
         private Inventor.RibbonTab _ribbonTab2;
         private Inventor.ButtonDefinition _buttonDefinitionPassungErstellen;
-        private Inventor.ButtonDefinition _buttonDefinitionInfo;
+        private Inventor.ButtonDefinition _buttonDefinitionSammelangabe;
 
         internal ITAddInServer2023.Tools.SammelangabeEvents PlacementController;
 
@@ -218,7 +218,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
         /// Marks the single selected surface-texture symbol for the collective note and arranges
         /// the symbols. Any exception ends in the same hint message.
         /// </summary>
-        private void _buttonDefinitionPassungsdialog_OnExecute(NameValueMap Context)
+        private void _buttonDefinitionSammelangabe_OnExecute(NameValueMap Context)
         {
 
             Inventor.SelectSet SelectSet = null;
@@ -230,7 +230,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
                 Inventor.Document doc = _inventorApplication.ActiveDocument;
                 
 
-                if ((Inventor.Document)doc != null)
+                if (doc != null)
                 {
 
                     SelectSet = doc.SelectSet;
@@ -326,7 +326,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 
         }
 
-        private void _globalApplicationEvents_OnActivateEditor(
+        private void _globalApplicationEvents_OnSaveDocument(
                     Inventor._Document DocumentObject,
                     Inventor.EventTimingEnum BeforeOrAfter,
                     Inventor.NameValueMap context,
@@ -343,9 +343,9 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
                     frm = new FrmPassungsliste(_inventorApplication, false);
                     frm.Show();
 
-                    DrawingDocument _Sheet = DocumentObject as DrawingDocument;
-                    Sheet ActiveSheet = _Sheet.ActiveSheet;
-                    foreach (Sheet item in _Sheet.Sheets)
+                    DrawingDocument drawing = DocumentObject as DrawingDocument;
+                    Sheet ActiveSheet = drawing.ActiveSheet;
+                    foreach (Sheet item in drawing.Sheets)
                     {
                         item.Activate();
                         frm.btnPlatzieren.PerformClick();
@@ -359,20 +359,18 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             HandlingCode = Inventor.HandlingCodeEnum.kEventHandled;
         }
 
-        private void WebAufrufer(NameValueMap Context, out HandlingCodeEnum HandlingCode)
+        private void WebAufruferPassungsliste(NameValueMap Context, out HandlingCodeEnum HandlingCode)
         {
-            ProcessStartInfo webAdr = null;
-            webAdr = new ProcessStartInfo();
+            ProcessStartInfo webAdr = new ProcessStartInfo();
             webAdr.FileName = "https://www.vendor.example/447-0-Modul_Passungsliste.html/";
             webAdr.UseShellExecute = true;
             Process.Start(webAdr);
             HandlingCode = HandlingCodeEnum.kEventHandled;
 
         }
-        private void WebAufrufer1(NameValueMap Context, out HandlingCodeEnum HandlingCode)
+        private void WebAufruferSammelangabe(NameValueMap Context, out HandlingCodeEnum HandlingCode)
         {
-            ProcessStartInfo webAdr = null;
-            webAdr = new ProcessStartInfo();
+            ProcessStartInfo webAdr = new ProcessStartInfo();
             webAdr.FileName = "https://www.youtube.com/playlist?list=PLXPtNuavrhlryKAZ9DdRv2m_ct-OW9mOA";
             webAdr.UseShellExecute = true;
             Process.Start(webAdr);
