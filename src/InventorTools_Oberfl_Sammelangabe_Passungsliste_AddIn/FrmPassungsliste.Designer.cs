@@ -38,7 +38,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             grpTexthöhe = new System.Windows.Forms.GroupBox();
             chkTableHeaderBold = new System.Windows.Forms.CheckBox();
             txtToleranceHeight = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
-            txtHoleHeight = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
+            txtDimensionHeight = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
             lblTexthöheSpaltenkopf = new System.Windows.Forms.Label();
             txtTableHeaderHeight = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
             lblTexthöheMaß = new System.Windows.Forms.Label();
@@ -75,7 +75,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             grpBlatt.SuspendLayout();
             grpTexthöhe.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(txtToleranceHeight)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(txtHoleHeight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(txtDimensionHeight)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(txtTableHeaderHeight)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(txtTableHeaderTolerance)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(txtTableHeaderDimension)).BeginInit();
@@ -178,7 +178,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             grpTexthöhe.Anchor = (System.Windows.Forms.AnchorStyles)ResourceArrays.GetInt(70);
             grpTexthöhe.Controls.Add(chkTableHeaderBold);
             grpTexthöhe.Controls.Add(txtToleranceHeight);
-            grpTexthöhe.Controls.Add(txtHoleHeight);
+            grpTexthöhe.Controls.Add(txtDimensionHeight);
             grpTexthöhe.Controls.Add(lblTexthöheSpaltenkopf);
             grpTexthöhe.Controls.Add(txtTableHeaderHeight);
             grpTexthöhe.Controls.Add(lblTexthöheMaß);
@@ -213,14 +213,14 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             txtToleranceHeight.TabIndex = 6;
             txtToleranceHeight.Text = ResourceStrings.GetString(36185);
             // 
-            // txtHoleHeight
+            // txtDimensionHeight
             // 
-            txtHoleHeight.BeforeTouchSize = new System.Drawing.Size(ResourceArrays.GetInt(77), ResourceArrays.GetInt(78));
-            txtHoleHeight.Location = new System.Drawing.Point(ResourceArrays.GetInt(79), ResourceArrays.GetInt(81));
-            txtHoleHeight.Name = ResourceStrings.GetString(36190);
-            txtHoleHeight.Size = new System.Drawing.Size(ResourceArrays.GetInt(77), ResourceArrays.GetInt(78));
-            txtHoleHeight.TabIndex = 4;
-            txtHoleHeight.Text = ResourceStrings.GetString(36174);
+            txtDimensionHeight.BeforeTouchSize = new System.Drawing.Size(ResourceArrays.GetInt(77), ResourceArrays.GetInt(78));
+            txtDimensionHeight.Location = new System.Drawing.Point(ResourceArrays.GetInt(79), ResourceArrays.GetInt(81));
+            txtDimensionHeight.Name = ResourceStrings.GetString(36190);
+            txtDimensionHeight.Size = new System.Drawing.Size(ResourceArrays.GetInt(77), ResourceArrays.GetInt(78));
+            txtDimensionHeight.TabIndex = 4;
+            txtDimensionHeight.Text = ResourceStrings.GetString(36174);
             // 
             // lblTexthöheSpaltenkopf
             // 
@@ -619,7 +619,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             grpTexthöhe.ResumeLayout(false);
             grpTexthöhe.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(txtToleranceHeight)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(txtHoleHeight)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(txtDimensionHeight)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(txtTableHeaderHeight)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(txtTableHeaderTolerance)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(txtTableHeaderDimension)).EndInit();
@@ -659,7 +659,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 		private System.Windows.Forms.GroupBox grpTexthöhe;
 		private System.Windows.Forms.CheckBox chkTableHeaderBold;
 		private Syncfusion.Windows.Forms.Tools.TextBoxExt txtToleranceHeight;
-		private Syncfusion.Windows.Forms.Tools.TextBoxExt txtHoleHeight;
+		private Syncfusion.Windows.Forms.Tools.TextBoxExt txtDimensionHeight;
 		private System.Windows.Forms.Label lblTexthöheSpaltenkopf;
 		private Syncfusion.Windows.Forms.Tools.TextBoxExt txtTableHeaderHeight;
 		private System.Windows.Forms.Label lblTexthöheMaß;

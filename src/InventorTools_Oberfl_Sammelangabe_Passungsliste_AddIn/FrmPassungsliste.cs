@@ -20,7 +20,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 		/// <summary>
 		/// When true, the form closes after a successful placement.
 		/// </summary>
-		private readonly bool _schließenNachAusführern;
+		private readonly bool _schließenNachAusführen;
 		private readonly string _configurationPath;
 		/// <summary>
 		/// True only between MouseDown and MouseUp on the title label or the top panel.
@@ -30,7 +30,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 		#endregion Attribute
 
 		#region Konstruktor
-		public FrmPassungsliste(Inventor.Application _oApp, bool _schließenNachAusführern)
+		public FrmPassungsliste(Inventor.Application _oApp, bool _schließenNachAusführen)
 		{
 			InitializeComponent();
 			#region Übersetzen
@@ -50,7 +50,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 			#endregion Übersetzen
 
 			_application = _oApp;
-			this._schließenNachAusführern = _schließenNachAusführern;
+			this._schließenNachAusführen = _schließenNachAusführen;
 			_configurationPath = PrepareConfigurationFile();
 
 			#region Überprüfung
@@ -159,7 +159,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 			// The validators are not stored. They stay active through the event handlers they
 			// attach to the text boxes.
 			new ExpressionTextBoxValidator(_unitsOfMeasure, txtTableHeaderHeight);
-			new ExpressionTextBoxValidator(_unitsOfMeasure, txtHoleHeight);
+			new ExpressionTextBoxValidator(_unitsOfMeasure, txtDimensionHeight);
 			new ExpressionTextBoxValidator(_unitsOfMeasure, txtToleranceHeight);
 			new ExpressionTextBoxValidator(_unitsOfMeasure, txtWidthColumnDimension);
 			new ExpressionTextBoxValidator(_unitsOfMeasure, txtWidthColumnTol);
@@ -312,22 +312,22 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 
 			DrawingDocument _oDoc = (DrawingDocument)_application.ActiveDocument;
 			Sheet _oSheet = _oDoc.ActiveSheet;
-			List<ToleranceEntry> _anzahl = new List<ToleranceEntry>();
+			List<ToleranceEntry> _einträge = new List<ToleranceEntry>();
 
 			string _toleranceformel = ResourceStrings.GetString(35537);
 			int _toleranceformelLength = _toleranceformel.Length;
-			List<string> _sl = new List<string>();
+			List<string> _nichtGefunden = new List<string>();
 			foreach (DrawingDimension _ddim in _oSheet.DrawingDimensions)
 			{
 				try
 				{
 					if (!(_ddim is LinearGeneralDimension || _ddim is DiameterGeneralDimension))
 						continue;
-					double maß = ResourceArrays.GetDouble(1);
-					double tol = ResourceArrays.GetDouble(1);
+					double obererGrenzwert = ResourceArrays.GetDouble(1);
+					double untererGrenzwert = ResourceArrays.GetDouble(1);
 					// ModelValue is scaled and rounded to the display precision. Equal nominal
 					// sizes then compare exactly in addList and in the sort.
-					double _max = Math.Round(_ddim.ModelValue * ResourceArrays.GetDouble(28), _unitsOfMeasure.LengthDisplayPrecision);
+					double _nennmaß = Math.Round(_ddim.ModelValue * ResourceArrays.GetDouble(28), _unitsOfMeasure.LengthDisplayPrecision);
 					// Only these two tolerance types carry separate hole and shaft fit strings.
 					// Any other dimension is searched for the marker in its formatted text.
 					if ((int)_ddim.Tolerance.ToleranceType == ResourceArrays.GetInt(46) || (int)_ddim.Tolerance.ToleranceType == ResourceArrays.GetInt(47))
@@ -335,26 +335,26 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 						// A length of 0 or 1 is treated as "no fit given" for that side.
 						if (_ddim.Tolerance.HoleTolerance.Length > 1)
 						{
-							if (Passung.PassungAuslesen(_max, _ddim.Tolerance.HoleTolerance, out maß, out tol))
+							if (Passung.PassungAuslesen(_nennmaß, _ddim.Tolerance.HoleTolerance, out obererGrenzwert, out untererGrenzwert))
 							{
-								addList(_anzahl, _max, _ddim.Tolerance.HoleTolerance, maß, tol);
+								addList(_einträge, _nennmaß, _ddim.Tolerance.HoleTolerance, obererGrenzwert, untererGrenzwert);
 							}
 							else
 							{
 								// Lookups that fail are collected and reported once, after all
 								// dimensions have been processed.
-								_sl.Add(_max.ToString() + ResourceStrings.GetString(35525) + _ddim.Tolerance.HoleTolerance);
+								_nichtGefunden.Add(_nennmaß.ToString() + ResourceStrings.GetString(35525) + _ddim.Tolerance.HoleTolerance);
 							}
 						}
 						if (_ddim.Tolerance.ShaftTolerance.Length > 1)
 						{
-							if (Passung.PassungAuslesen(_max, _ddim.Tolerance.ShaftTolerance, out maß, out tol))
+							if (Passung.PassungAuslesen(_nennmaß, _ddim.Tolerance.ShaftTolerance, out obererGrenzwert, out untererGrenzwert))
 							{
-								addList(_anzahl, _max, _ddim.Tolerance.ShaftTolerance, maß, tol);
+								addList(_einträge, _nennmaß, _ddim.Tolerance.ShaftTolerance, obererGrenzwert, untererGrenzwert);
 							}
 							else
 							{
-								_sl.Add(_max.ToString() + ResourceStrings.GetString(35525) + _ddim.Tolerance.ShaftTolerance);
+								_nichtGefunden.Add(_nennmaß.ToString() + ResourceStrings.GetString(35525) + _ddim.Tolerance.ShaftTolerance);
 							}
 						}
 					}
@@ -366,9 +366,9 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 						// never cut here.
 						_toleranceInDimension = _toleranceInDimension.Substring(_toleranceInDimension.IndexOf(_toleranceformel) + _toleranceformelLength);
 						_toleranceInDimension = _toleranceInDimension.Trim();
-						if (Passung.PassungAuslesen(_max, _toleranceInDimension, out maß, out tol))
+						if (Passung.PassungAuslesen(_nennmaß, _toleranceInDimension, out obererGrenzwert, out untererGrenzwert))
 						{
-							addList(_anzahl, _max, _toleranceInDimension, maß, tol);
+							addList(_einträge, _nennmaß, _toleranceInDimension, obererGrenzwert, untererGrenzwert);
 						}
 					}
 				}
@@ -377,10 +377,10 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 			}
 			// The warning about unresolved fits appears even when other fits were found and the
 			// table is still drawn.
-			if (_sl.Count > 0)
-				MessageBoxAdv.Show(this, Translator.Translate(ResourceStrings.GetString(35568), ResourceArrays.GetInt(48), "", "") + ResourceStrings.GetString(35365) + string.Join(System.Environment.NewLine, _sl), this.Text, MessageBoxButtons.OK, (MessageBoxIcon)ResourceArrays.GetInt(11));
+			if (_nichtGefunden.Count > 0)
+				MessageBoxAdv.Show(this, Translator.Translate(ResourceStrings.GetString(35568), ResourceArrays.GetInt(48), "", "") + ResourceStrings.GetString(35365) + string.Join(System.Environment.NewLine, _nichtGefunden), this.Text, MessageBoxButtons.OK, (MessageBoxIcon)ResourceArrays.GetInt(11));
 
-			if (_anzahl.Count == 0)
+			if (_einträge.Count == 0)
 			{
 				MessageBoxAdv.Show(this, Translator.Translate(ResourceStrings.GetString(35368), ResourceArrays.GetInt(49), "", "") + ResourceStrings.GetString(35525) + Translator.Translate(ResourceStrings.GetString(35425), ResourceArrays.GetInt(50), "", ""), this.Text, MessageBoxButtons.OK, (MessageBoxIcon)ResourceArrays.GetInt(11));
 				return;
@@ -388,7 +388,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 
 			// Rows are drawn in ascending nominal size. Entries with the same size keep no defined
 			// order among themselves.
-			_anzahl.Sort((a, b) => a.Nominal.CompareTo(b.Nominal));
+			_einträge.Sort((a, b) => a.Nominal.CompareTo(b.Nominal));
 
 			#region Startposition
 			// The start point depends only on the sheet size. The symbol is placed separately, so
@@ -428,7 +428,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 				// The values typed in the boxes are converted to database length units, then
 				// rounded to the document's display precision.
 				double _texthöheSpaltenkopf = Math.Round((double)_unitsOfMeasure.GetValueFromExpression(txtTableHeaderHeight.Text, ResourceStrings.GetString(35832)), _unitsOfMeasure.LengthDisplayPrecision);
-				double _texthöheMaß = Math.Round((double)_unitsOfMeasure.GetValueFromExpression(txtHoleHeight.Text, ResourceStrings.GetString(35832)), _unitsOfMeasure.LengthDisplayPrecision);
+				double _texthöheMaß = Math.Round((double)_unitsOfMeasure.GetValueFromExpression(txtDimensionHeight.Text, ResourceStrings.GetString(35832)), _unitsOfMeasure.LengthDisplayPrecision);
 				double _texthöheTol = Math.Round((double)_unitsOfMeasure.GetValueFromExpression(txtToleranceHeight.Text, ResourceStrings.GetString(35832)), _unitsOfMeasure.LengthDisplayPrecision);
 				// The row height is the larger of the two candidates, one from the tolerance text
 				// height and one from the dimension text height, so neither text overflows its
@@ -480,15 +480,15 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 				#endregion Erste Zeile einfügen
 
 				#region Zeilen einfügen
-				for (int x = 0; x < _anzahl.Count; x++)
+				for (int x = 0; x < _einträge.Count; x++)
 				{
 					_p1 = _transientGeometry.CreatePoint2d(_posX, _posY);
 					_p2 = _transientGeometry.CreatePoint2d(_posX + _spaltenbreiteMaß, _posY + _zeilenhöhe);
-					_tm = ResourceStrings.GetString(35837) + _texthöheMaß.ToString() + ResourceStrings.GetString(35595) + _anzahl[x].Nominal.ToString() + ResourceStrings.GetString(35525) + _anzahl[x].Label + ResourceStrings.GetString(35596);
+					_tm = ResourceStrings.GetString(35837) + _texthöheMaß.ToString() + ResourceStrings.GetString(35595) + _einträge[x].Nominal.ToString() + ResourceStrings.GetString(35525) + _einträge[x].Label + ResourceStrings.GetString(35596);
 					_textbox = _textBoxes.AddByRectangle(_p1, _p2, _tm);
 					_textbox.HorizontalJustification = (HorizontalTextAlignmentEnum)ResourceArrays.GetInt(51);
 					_textbox.VerticalJustification = (VerticalTextAlignmentEnum)ResourceArrays.GetInt(52);
-					string _grenzmaße = _anzahl[x].LowerLimit.ToString() + ResourceStrings.GetString(35647) + _anzahl[x].UpperLimit.ToString();
+					string _grenzmaße = _einträge[x].UpperLimit.ToString() + ResourceStrings.GetString(35647) + _einträge[x].LowerLimit.ToString();
 					_p1.X += _spaltenbreiteMaß;
 					_p2.X = _p1.X + _spaltenbreiteTol;
 					_tm = ResourceStrings.GetString(35837) + _texthöheTol.ToString() + ResourceStrings.GetString(35595) + _grenzmaße + ResourceStrings.GetString(35596);
@@ -631,7 +631,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 			else
 				_oAtt.Add(ResourceStrings.GetString(35030), (ValueTypeEnum)ResourceArrays.GetInt(8), _adjustPosition);
 
-			if (_schließenNachAusführern)
+			if (_schließenNachAusführen)
 				this.Close();
 			#endregion Symbol auf's Blatt ziehen
 		}
@@ -641,16 +641,16 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 		/// used on several dimensions therefore appears only once. The limits are divided by a
 		/// fixed factor before they are stored.
 		/// </summary>
-		private static void addList(List<ToleranceEntry> _anzahl, double _max, string tolPassung, double _maß, double _tol)
+		private static void addList(List<ToleranceEntry> _einträge, double _nennmaß, string tolPassung, double _obererGrenzwert, double _untererGrenzwert)
 		{
 			ToleranceEntry _newValue = new ToleranceEntry();
-			_newValue.Nominal = _max;
-			_newValue.LowerLimit = _maß / ResourceArrays.GetDouble(32);
-			_newValue.UpperLimit = _tol / ResourceArrays.GetDouble(32);
+			_newValue.Nominal = _nennmaß;
+			_newValue.UpperLimit = _obererGrenzwert / ResourceArrays.GetDouble(32);
+			_newValue.LowerLimit = _untererGrenzwert / ResourceArrays.GetDouble(32);
 			_newValue.Label = tolPassung;
 			// The linear scan is fine for the few rows a sheet produces.
-			if (_anzahl.Count(Wert1 => Wert1.Nominal == _max && Wert1.Label == tolPassung) == 0)
-				_anzahl.Add(_newValue);
+			if (_einträge.Count(Wert1 => Wert1.Nominal == _nennmaß && Wert1.Label == tolPassung) == 0)
+				_einträge.Add(_newValue);
 		}
 
 		private void btnSchliessen_Click(object sender, EventArgs e)
@@ -701,9 +701,9 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 			if (!string.IsNullOrEmpty(Properties.Settings.Default.Passungsliste_TexthöheSpaltenkopf))
 				txtTableHeaderHeight.Text = Properties.Settings.Default.Passungsliste_TexthöheSpaltenkopf;
 			chkTableHeaderBold.Checked = Properties.Settings.Default.Passungsliste_SpaltenkopfBold;
-			txtHoleHeight.Text = ResourceStrings.GetString(36079);
+			txtDimensionHeight.Text = ResourceStrings.GetString(36079);
 			if (!string.IsNullOrEmpty(Properties.Settings.Default.Passungsliste_TexthöheMaß))
-				txtHoleHeight.Text = Properties.Settings.Default.Passungsliste_TexthöheMaß;
+				txtDimensionHeight.Text = Properties.Settings.Default.Passungsliste_TexthöheMaß;
 			txtToleranceHeight.Text = ResourceStrings.GetString(35860);
 			if (!string.IsNullOrEmpty(Properties.Settings.Default.Passungsliste_TexthöheToleranz))
 				txtToleranceHeight.Text = Properties.Settings.Default.Passungsliste_TexthöheToleranz;
@@ -740,7 +740,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 			Properties.Settings.Default.Passungsliste_NameSymbol = txtNameTable.Text;
 			Properties.Settings.Default.Passungsliste_TexthöheSpaltenkopf = txtTableHeaderHeight.Text;
 			Properties.Settings.Default.Passungsliste_SpaltenkopfBold = chkTableHeaderBold.Checked;
-			Properties.Settings.Default.Passungsliste_TexthöheMaß = txtHoleHeight.Text;
+			Properties.Settings.Default.Passungsliste_TexthöheMaß = txtDimensionHeight.Text;
 			Properties.Settings.Default.Passungsliste_TexthöheToleranz = txtToleranceHeight.Text;
 			Properties.Settings.Default.Passungsliste_SpaltenbreiteMaß = txtWidthColumnDimension.Text;
 			Properties.Settings.Default.Passungsliste_SpaltenbreiteTol = txtWidthColumnTol.Text;
@@ -802,8 +802,8 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
 		{
 			public double Nominal;
 			public string Label;
-			public double LowerLimit;
 			public double UpperLimit;
+			public double LowerLimit;
 		}
 	}
 }
