@@ -117,9 +117,8 @@ namespace ITAddInServer2023.Tools
         private void Delay_Tick(object sender, EventArgs e)
         {
             delay.Stop();
-            string addinGuid = "Sammelangabe_StandAlone";
             // Execute2(false) runs the command without waiting for it to finish.
-            _ = inventorApp.CommandManager.ControlDefinitions[addinGuid].Execute2(false);
+            _ = inventorApp.CommandManager.ControlDefinitions["Sammelangabe_StandAlone"].Execute2(false);
         }
 
         /// <summary>
@@ -230,8 +229,8 @@ namespace ITAddInServer2023.Tools
         }
 
         /// <summary>
-        /// Collects distinct symbols into noList and existing collective copies into yesList, and
-        /// rebuilds the brackets and copies only when the two sets differ.
+        /// Collects distinct symbols into vorlagen and existing collective copies into
+        /// alteKopien, and rebuilds the brackets and copies only when the two sets differ.
         /// </summary>
         internal void Oberflächensammelangabe(SurfaceTextureSymbol allgemeineAngabe)
         {
@@ -249,12 +248,11 @@ namespace ITAddInServer2023.Tools
                 Sheet oSheet;
 
                 oSheet = drawDoc.ActiveSheet;
-                SurfaceTextureSymbols oSurfaceTextureSymbols1 = oSheet.SurfaceTextureSymbols;
 
                 AttributeSets oAttributeSets;
 
-                List<SurfaceTextureSymbol> noList = new List<SurfaceTextureSymbol>();
-                List<SurfaceTextureSymbol> yesList = new List<SurfaceTextureSymbol>();
+                List<SurfaceTextureSymbol> vorlagen = new List<SurfaceTextureSymbol>();
+                List<SurfaceTextureSymbol> alteKopien = new List<SurfaceTextureSymbol>();
 
                 foreach (SurfaceTextureSymbol oSurfaceTextureSymbol in oSheet.SurfaceTextureSymbols)
                 {
@@ -280,15 +278,15 @@ namespace ITAddInServer2023.Tools
                         // the general one, go to neither list.
                         if (oAttributeSet.get_NameIsUsed("Sammelangabe"))
                         {
-                            yesList.Add(oSurfaceTextureSymbol);
+                            alteKopien.Add(oSurfaceTextureSymbol);
                         }
                     }
                     if (istSammelangabe == false)
                     {
                         // A symbol that matches the general symbol, or an entry already in
-                        // noList, stays out of noList.
+                        // vorlagen, stays out of vorlagen.
                         bool hinzufügen = SindIdentisch(oSurfaceTextureSymbol, allgemeineAngabe);
-                        foreach (SurfaceTextureSymbol item in noList)
+                        foreach (SurfaceTextureSymbol item in vorlagen)
                         {
                             if (SindIdentisch(item, oSurfaceTextureSymbol))
                             {
@@ -298,7 +296,7 @@ namespace ITAddInServer2023.Tools
                         }
                         if (hinzufügen == false)
                         {
-                            noList.Add(oSurfaceTextureSymbol);
+                            vorlagen.Add(oSurfaceTextureSymbol);
                         }
 
                     }
@@ -306,16 +304,16 @@ namespace ITAddInServer2023.Tools
                 bool create = false;
                 // Different counts always mean a rebuild; with equal counts every distinct symbol
                 // must have a matching copy.
-                if (noList.Count != yesList.Count)
+                if (vorlagen.Count != alteKopien.Count)
                 {
                     create = true;
                 }
                 else
                 {
-                    foreach (SurfaceTextureSymbol o1 in noList)
+                    foreach (SurfaceTextureSymbol o1 in vorlagen)
                     {
                         bool found = false;
-                        foreach (SurfaceTextureSymbol o2 in yesList)
+                        foreach (SurfaceTextureSymbol o2 in alteKopien)
                         {
                             if (SindIdentisch(o1, o2))
                             {
@@ -354,9 +352,9 @@ namespace ITAddInServer2023.Tools
 
                     // Copies are laid out in ascending order of the number taken from their
                     // sampling length.
-                    noList.Sort(new SortOberflächenangaben());
+                    vorlagen.Sort(new SortOberflächenangaben());
 
-                    foreach (SurfaceTextureSymbol oSurfaceTextureSymbol in noList)
+                    foreach (SurfaceTextureSymbol oSurfaceTextureSymbol in vorlagen)
                     {
                         BreiteVomSymbol(oSurfaceTextureSymbol, out ÜberstandLinks, out Überstandrechts);
                         punkt.X = punkt.X + minimalerAbstand + ÜberstandLinks;
@@ -378,7 +376,7 @@ namespace ITAddInServer2023.Tools
                             oSurfaceTextureSymbol.SurfaceWaviness,
                             oSurfaceTextureSymbol.Style,
                             oSurfaceTextureSymbol.Layer).AttributeSets;
-                        // Marks the new copy so the next rebuild puts it in yesList and deletes
+                        // Marks the new copy so the next rebuild puts it in alteKopien and deletes
                         // it.
                         oAttributeSets.Add("Sammelangabe", false).Add("Sammelangabe", ValueTypeEnum.kStringType, "Joo");
                         punkt.X = punkt.X + Überstandrechts;
@@ -389,7 +387,7 @@ namespace ITAddInServer2023.Tools
 
                     // Old copies are deleted only after the new ones exist; a failed delete is
                     // skipped so the other deletes still run.
-                    foreach (SurfaceTextureSymbol oSurfaceTextureSymbol in yesList)
+                    foreach (SurfaceTextureSymbol oSurfaceTextureSymbol in alteKopien)
                     {
                         try
                         {
