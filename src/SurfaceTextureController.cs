@@ -15,14 +15,14 @@ internal class SurfaceTextureController
     private ApplicationEvents _applicationEvents;
     private DocumentEvents _documentEvents;
     private UserInputEvents _userInputEvents;
-    private TransientGeometry _transientsGeometry;
+    private TransientGeometry _transientGeometry;
     private bool _newSymbols;
     private List<SurfaceTextureSymbol> _newCreated;
     private string _customEvent = "";
     internal SurfaceTextureController(Inventor.Application oApplication)
     {
         this.m_inventorApplication = oApplication;
-        this._transientsGeometry = this.m_inventorApplication.TransientGeometry;
+        this._transientGeometry = this.m_inventorApplication.TransientGeometry;
     }
 
     /// <summary>
@@ -40,8 +40,8 @@ internal class SurfaceTextureController
                     HandlingCode = (HandlingCodeEnum)ResourceArrays.GetInt(2);
                     if (((Document)m_inventorApplication.ActiveDocument).SelectSet.Count == 1)
                     {
-                        if ((((Document)m_inventorApplication.ActiveDocument).SelectSet[1] is SurfaceTextureSymbol testSym)
-                            && (!testSym.AttributeSets.get_NameIsUsed(ResourceStrings.GetString(33492))))
+                        if ((((Document)m_inventorApplication.ActiveDocument).SelectSet[1] is SurfaceTextureSymbol symbol)
+                            && (!symbol.AttributeSets.get_NameIsUsed(ResourceStrings.GetString(33492))))
                         {
                             MouseHook.Start();
                             MouseHook.MouseAction += MouseHook_MouseMove;
@@ -80,10 +80,8 @@ internal class SurfaceTextureController
     /// </summary>
     private void _oneTimer_Tick(object? sender, EventArgs e)
     {
-        string test;
         _oneTimer.Stop();
-        test = ResourceStrings.GetString(33334);
-        m_inventorApplication.CommandManager.ControlDefinitions[test].Execute2(false);
+        m_inventorApplication.CommandManager.ControlDefinitions[ResourceStrings.GetString(33334)].Execute2(false);
     }
 
     /// <summary>
@@ -130,7 +128,7 @@ internal class SurfaceTextureController
         NameValueMap Context, 
         out HandlingCodeEnum HandlingCode)
     {
-        SurfaceTextureSymbol _buildUp;
+        SurfaceTextureSymbol newestSymbol;
         // While isEnabled is set, the handler does nothing and reads no context.
         if (isEnabled)
         {
@@ -157,8 +155,8 @@ internal class SurfaceTextureController
                             {
                                 // Inventor collections are 1-based, so Count indexes the most
                                 // recently added symbol.
-                                _buildUp = markSym[markSym.Count];
-                                if (!IsPlainSymbol(_buildUp))
+                                newestSymbol = markSym[markSym.Count];
+                                if (!IsPlainSymbol(newestSymbol))
                                 {
                                     // The first mark carrying the reference attribute pair becomes
                                     // the anchor of the collection.
@@ -187,12 +185,12 @@ internal class SurfaceTextureController
         return;
     }
 
-    internal void ArrangeSymbols(SurfaceTextureSymbol buildUp)
+    internal void ArrangeSymbols(SurfaceTextureSymbol referenceMark)
     {
         // Expects a reference mark on the active sheet and rebuilds the collective specification
         // beside it: it gathers the distinct marks, sorts them, places copies between two bracket
         // symbols, then deletes the previous collection. All edits share one transaction.
-        AttributeSets fo_atrSets;
+        AttributeSets attributeSets;
         Transaction addRaTransaction = m_inventorApplication.TransactionManager.StartTransaction(m_inventorApplication.ActiveDocument, ResourceStrings.GetString(33840));
         if (!(m_inventorApplication.ActiveDocument is DrawingDocument oDrawDoc))
         {
@@ -206,13 +204,13 @@ internal class SurfaceTextureController
             List<SurfaceTextureSymbol> newToAdd = new List<SurfaceTextureSymbol>();
             List<SurfaceTextureSymbol> oldToRemove = new List<SurfaceTextureSymbol>();
 
-            foreach (SurfaceTextureSymbol testSym in allmarkSym)
+            foreach (SurfaceTextureSymbol symbol in allmarkSym)
             {
                 // Symbols recorded by the custom event are the ones just placed, so they are left
                 // out of the collection.
                 if (_newCreated != null)
                 {
-                    if (_newCreated.Contains(testSym))
+                    if (_newCreated.Contains(symbol))
                     {
                         continue;
                     }
@@ -220,41 +218,41 @@ internal class SurfaceTextureController
 
                 // A sampling length of exactly one letter marks a symbol that does not belong in
                 // the collection, so it is skipped.
-                char[] c = testSym.SamplingLength.ToCharArray();
+                char[] c = symbol.SamplingLength.ToCharArray();
 
                 if ((c.Length == 1) && (char.IsLetter(c[0])))
                 {
                     continue;
                 }
 
-                bool toDoProductionRoughness = false;
+                bool isCopy = false;
 
-                fo_atrSets = testSym.AttributeSets;
+                attributeSets = symbol.AttributeSets;
                 // Symbols carrying this attribute set were produced by an earlier run. They are
                 // never collected again. Those with the inner attribute as well are queued for
                 // deletion.
-                if (fo_atrSets.get_NameIsUsed(ResourceStrings.GetString(33840)))
+                if (attributeSets.get_NameIsUsed(ResourceStrings.GetString(33840)))
                 {
-                    var atrSet = fo_atrSets.get_Item(ResourceStrings.GetString(33840));
-                    toDoProductionRoughness = true;
+                    var atrSet = attributeSets.get_Item(ResourceStrings.GetString(33840));
+                    isCopy = true;
 
                     if (atrSet.get_NameIsUsed(ResourceStrings.GetString(33840)))
                     {
-                        oldToRemove.Add(testSym);
+                        oldToRemove.Add(symbol);
                     }
                 }
 
-                if (toDoProductionRoughness)
+                if (isCopy)
                 {
                     continue;
                 }
 
                 // A symbol is skipped when it equals the reference mark, or when the list already
                 // holds an equal one.
-                bool alreadyFound = EqualsSymbols(testSym, buildUp);
+                bool alreadyFound = EqualsSymbols(symbol, referenceMark);
                 foreach (var joinSym in newToAdd)
                 {
-                    if (EqualsSymbols(joinSym, testSym))
+                    if (EqualsSymbols(joinSym, symbol))
                     {
                         alreadyFound = true;
                         break;
@@ -266,7 +264,7 @@ internal class SurfaceTextureController
                     continue;
                 }
 
-                newToAdd.Add(testSym);
+                newToAdd.Add(symbol);
             }
 
             bool toDoSymbols = true;
@@ -301,21 +299,21 @@ internal class SurfaceTextureController
             {
                 return;
             }
-            SurfaceTextureStyle smallIso = CreateTransientStyle(oDrawDoc);
-            GetSymbolSize(buildUp, out double width, out double height);
+            SurfaceTextureStyle activeStyle = GetActiveSurfaceTextureStyle(oDrawDoc);
+            GetSymbolSize(referenceMark, out double leftOverhang, out double rightOverhang);
             double space = ResourceArrays.GetDouble(0);
             // Y is taken from the reference mark. X is reset on the next line to sit past the
-            // reference mark, its height plus the gap.
-            Inventor.Point2d newPoint = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), buildUp.Position.Y);
-            newPoint.X = buildUp.Position.X + height + space;
+            // reference mark, its right overhang plus the gap.
+            Inventor.Point2d newPoint = _transientGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), referenceMark.Position.Y);
+            newPoint.X = referenceMark.Position.X + rightOverhang + space;
 
-            TextStyle takeTextStyle = smallIso.TextStyle;
-            var newSymbolDefinition = CreateSketchedSymbol4(oDrawDoc);
-            // The gap between bracket elements scales with the font size of the style, so it
-            // follows the text size of the drawing.
-            double spaceBetween = takeTextStyle.FontSize / ResourceArrays.GetDouble(2) * ResourceArrays.GetDouble(3);
+            TextStyle takeTextStyle = activeStyle.TextStyle;
+            var openingBracket = CreateOpeningBracket(oDrawDoc);
+            // The brackets are scaled with the font size of the style, so they follow the text
+            // size of the drawing.
+            double bracketScale = takeTextStyle.FontSize / ResourceArrays.GetDouble(2) * ResourceArrays.GetDouble(3);
 
-            drawSheet.SketchedSymbols.Add(newSymbolDefinition, newPoint, ResourceArrays.GetDouble(1), spaceBetween, null);
+            drawSheet.SketchedSymbols.Add(openingBracket, newPoint, ResourceArrays.GetDouble(1), bracketScale, null);
             newPoint.X = newPoint.X + space;
             // The collection holds the same Point2d instance that is moved along X. Each Add reads
             // its current position.
@@ -328,25 +326,25 @@ internal class SurfaceTextureController
 
             foreach (SurfaceTextureSymbol newSym in newToAdd)   //neue symbol erzeugen
             {
-                GetSymbolSize(newSym, out width, out height);
-                newPoint.X = newPoint.X + space + width;
+                GetSymbolSize(newSym, out leftOverhang, out rightOverhang);
+                newPoint.X = newPoint.X + space + leftOverhang;
 
                 // Copies every property of the source mark except position, so the copy renders
                 // the same as the original.
-                fo_atrSets = drawSheet.SurfaceTextureSymbols.Add(oC, newSym.SurfaceTextureType, newSym.ForceTail, newSym.Majority, newSym.AllAroundSymbol, newSym.MaximumRoughness, newSym.MinimumRoughness, newSym.ProductionMethod, newSym.AdditionalProductionMethod, newSym.SamplingLength, newSym.AdditionalSamplingLength, newSym.LayDirection, newSym.MachiningAllowance, newSym.AdditionalRoughness, newSym.SurfaceWaviness, newSym.Style, newSym.Layer).AttributeSets;
+                attributeSets = drawSheet.SurfaceTextureSymbols.Add(oC, newSym.SurfaceTextureType, newSym.ForceTail, newSym.Majority, newSym.AllAroundSymbol, newSym.MaximumRoughness, newSym.MinimumRoughness, newSym.ProductionMethod, newSym.AdditionalProductionMethod, newSym.SamplingLength, newSym.AdditionalSamplingLength, newSym.LayDirection, newSym.MachiningAllowance, newSym.AdditionalRoughness, newSym.SurfaceWaviness, newSym.Style, newSym.Layer).AttributeSets;
 
                 // Tags the copy so the next run recognises it as part of this collection and
                 // removes it.
-                fo_atrSets.Add(ResourceStrings.GetString(33840), false).Add(ResourceStrings.GetString(33840), ValueTypeEnum.kStringType, ResourceStrings.GetString(33837));
-                // The advance adds height after the copy, matching the height added before the
-                // first bracket, so the symbols line up without overlap.
-                newPoint.X = newPoint.X + height;
+                attributeSets.Add(ResourceStrings.GetString(33840), false).Add(ResourceStrings.GetString(33840), ValueTypeEnum.kStringType, ResourceStrings.GetString(33837));
+                // The advance adds the right overhang after the copy, as before the first bracket, so
+                // the symbols line up without overlap.
+                newPoint.X = newPoint.X + rightOverhang;
             }
 
-            var microDef = CreateSketchedSymbol2(oDrawDoc);
+            var closingBracket = CreateClosingBracket(oDrawDoc);
 
             newPoint.X = newPoint.X + space;
-            drawSheet.SketchedSymbols.Add(microDef, newPoint, ResourceArrays.GetDouble(1), spaceBetween, null);
+            drawSheet.SketchedSymbols.Add(closingBracket, newPoint, ResourceArrays.GetDouble(1), bracketScale, null);
 
             // Old entries are deleted only after the new ones exist. Each deletion has its own
             // catch, so one failure does not stop the others.
@@ -384,34 +382,34 @@ internal class SurfaceTextureController
     /// <summary>
     /// Returns the first style marked as in use, or null when none is.
     /// </summary>
-    private SurfaceTextureStyle CreateTransientStyle(DrawingDocument drawDoc)
+    private SurfaceTextureStyle GetActiveSurfaceTextureStyle(DrawingDocument drawDoc)
     {
-        SurfaceTextureStyle smallIsoStyle = null;
+        SurfaceTextureStyle activeStyle = null;
 
-        foreach (SurfaceTextureStyle teststyle in drawDoc.StylesManager.SurfaceTextureStyles)
+        foreach (SurfaceTextureStyle style in drawDoc.StylesManager.SurfaceTextureStyles)
         {
-            if (teststyle.InUse)
+            if (style.InUse)
             {
-                smallIsoStyle = teststyle;
+                activeStyle = style;
                 break;
             }
         }
 
-        return smallIsoStyle;
+        return activeStyle;
     }
 
     /// <summary>
     /// Measures a symbol by placing a temporary general note with its longest text and reading the
-    /// note's range box, then deleting the note. height is the extent used to advance along X.
-    /// width grows with the machining allowance text.
+    /// note's range box, then deleting the note. leftOverhang and rightOverhang are its extents
+    /// left and right of the insertion point; leftOverhang grows with the machining allowance text.
     /// </summary>
-    private void GetSymbolSize(SurfaceTextureSymbol new_sym, out double width, out double height)
+    private void GetSymbolSize(SurfaceTextureSymbol new_sym, out double leftOverhang, out double rightOverhang)
     {
         string longest_word = ResourceStrings.GetString(35487);
         int wordsCounter = 0;
         TextStyle testStyle = new_sym.Style.TextStyle;
-        Inventor.Point2d point1 = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(1));
-        Inventor.Point2d point2 = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(4), ResourceArrays.GetDouble(4));
+        Inventor.Point2d point1 = _transientGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(1));
+        Inventor.Point2d point2 = _transientGeometry.CreatePoint2d(ResourceArrays.GetDouble(4), ResourceArrays.GetDouble(4));
         
         Sheet testSheet = new_sym.Parent;
         GeneralNotes doGeneralNotes = testSheet.DrawingNotes.GeneralNotes;
@@ -450,11 +448,11 @@ internal class SurfaceTextureController
             longest_word = new_sym.MinimumRoughness + ResourceStrings.GetString(35457);
         }
 
-        var generelNote = doGeneralNotes.AddByRectangle(point1, point2, longest_word, testStyle);
+        var generalNote = doGeneralNotes.AddByRectangle(point1, point2, longest_word, testStyle);
 
-        double textWidth = generelNote.RangeBox.MaxPoint.X - generelNote.RangeBox.MinPoint.X;
+        double textWidth = generalNote.RangeBox.MaxPoint.X - generalNote.RangeBox.MinPoint.X;
         
-        generelNote.Delete();
+        generalNote.Delete();
 
         // When the counted number of filled fields matches this value, extra room of a fraction of
         // the font size is added.
@@ -466,25 +464,25 @@ internal class SurfaceTextureController
         double spaceX = ResourceArrays.GetDouble(6) / ResourceArrays.GetDouble(2) * testStyle.FontSize;
         double spaceEmpty = ResourceArrays.GetDouble(7) / ResourceArrays.GetDouble(2) * testStyle.FontSize;
 
-        // A symbol with no text still gets a fixed, font-relative height, so empty marks keep
-        // spacing.
+        // A symbol with no text still gets a fixed, font-relative right overhang, so empty marks
+        // keep spacing.
         if (longest_word.Length > 0)
         {
-            height = spaceX + textWidth;
+            rightOverhang = spaceX + textWidth;
         }
         else
         {
-            height = spaceEmpty;
+            rightOverhang = spaceEmpty;
         }
 
-        width = ResourceArrays.GetDouble(8) * testStyle.FontSize;
+        leftOverhang = ResourceArrays.GetDouble(8) * testStyle.FontSize;
 
         if (new_sym.MachiningAllowance.Length > 0)
         {
-            generelNote = doGeneralNotes.AddByRectangle(point1, point2, new_sym.MachiningAllowance, testStyle);
-            width = width + (generelNote.RangeBox.MaxPoint.X - generelNote.RangeBox.MinPoint.X);
-            width = width + ResourceArrays.GetDouble(9) * testStyle.FontSize;
-            generelNote.Delete();
+            generalNote = doGeneralNotes.AddByRectangle(point1, point2, new_sym.MachiningAllowance, testStyle);
+            leftOverhang = leftOverhang + (generalNote.RangeBox.MaxPoint.X - generalNote.RangeBox.MinPoint.X);
+            leftOverhang = leftOverhang + ResourceArrays.GetDouble(9) * testStyle.FontSize;
+            generalNote.Delete();
         }
 
         return;
@@ -495,102 +493,102 @@ internal class SurfaceTextureController
     /// are deleted so the new one replaces them, and the existing definition is reused. The indexer
     /// throws when the name is missing, so the catch creates and draws it.
     /// </summary>
-    private Inventor.SketchedSymbolDefinition CreateSketchedSymbol4(DrawingDocument oDrawDoc)
+    private Inventor.SketchedSymbolDefinition CreateOpeningBracket(DrawingDocument oDrawDoc)
     {
         DrawingSketch newSketch;
 
         string symbolName = Translator.Translate(ResourceStrings.GetString(35527), ResourceArrays.GetInt(13), "", "");
-        Inventor.SketchedSymbolDefinition sameSymbol;
+        Inventor.SketchedSymbolDefinition definition;
         try
         {
-            sameSymbol = oDrawDoc.SketchedSymbolDefinitions[symbolName];
-            foreach (var findMultiSymbol in oDrawDoc.ActiveSheet.SketchedSymbols)
+            definition = oDrawDoc.SketchedSymbolDefinitions[symbolName];
+            foreach (var item in oDrawDoc.ActiveSheet.SketchedSymbols)
             {
-                if ((findMultiSymbol is SketchedSymbol findSymbol2) && findSymbol2.Name == symbolName)
+                if ((item is SketchedSymbol placed) && placed.Name == symbolName)
                 {
-                    findSymbol2.Delete();
+                    placed.Delete();
                 }
             }
-            return sameSymbol;
+            return definition;
         }
         catch
         {
-            sameSymbol = oDrawDoc.SketchedSymbolDefinitions.Add(symbolName);
+            definition = oDrawDoc.SketchedSymbolDefinitions.Add(symbolName);
         }
 
-        sameSymbol.Edit(out newSketch);
+        definition.Edit(out newSketch);
 
-        Inventor.Point2d lastPoint = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(0), ResourceArrays.GetDouble(10));
-        Inventor.Point2d pointNextTo = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(0), ResourceArrays.GetDouble(11));
-        var myPoint = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(12));
+        Inventor.Point2d startPoint = _transientGeometry.CreatePoint2d(ResourceArrays.GetDouble(0), ResourceArrays.GetDouble(10));
+        Inventor.Point2d endPoint = _transientGeometry.CreatePoint2d(ResourceArrays.GetDouble(0), ResourceArrays.GetDouble(11));
+        var midPoint = _transientGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(12));
 
-        newSketch.SketchArcs.AddByThreePoints(lastPoint, myPoint, pointNextTo);
+        newSketch.SketchArcs.AddByThreePoints(startPoint, midPoint, endPoint);
 
         // The insertion point at the origin anchors the arc to the placement point.
-        newSketch.SketchPoints.Add(_transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(1)), true).InsertionPoint = true;
+        newSketch.SketchPoints.Add(_transientGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(1)), true).InsertionPoint = true;
 
-        sameSymbol.ExitEdit(true, "");
-        return sameSymbol;
+        definition.ExitEdit(true, "");
+        return definition;
     }
 
     /// <summary>
     /// Closing bracket, built the same way as the opening one with the arc mirrored in X.
     /// </summary>
-    private Inventor.SketchedSymbolDefinition CreateSketchedSymbol2(DrawingDocument oDrawDoc)
+    private Inventor.SketchedSymbolDefinition CreateClosingBracket(DrawingDocument oDrawDoc)
     {
         string symbolName = Translator.Translate(ResourceStrings.GetString(35607), ResourceArrays.GetInt(14), "", "");
-        Inventor.SketchedSymbolDefinition takeSymbol;
+        Inventor.SketchedSymbolDefinition definition;
         try
         {
-            takeSymbol = oDrawDoc.SketchedSymbolDefinitions[symbolName];
-            foreach (var symbols in oDrawDoc.ActiveSheet.SketchedSymbols)
+            definition = oDrawDoc.SketchedSymbolDefinitions[symbolName];
+            foreach (var item in oDrawDoc.ActiveSheet.SketchedSymbols)
             {
-                if ((symbols is SketchedSymbol sketchedSymbols2) && (sketchedSymbols2.Name == symbolName))
+                if ((item is SketchedSymbol placed) && (placed.Name == symbolName))
                 {
-                    sketchedSymbols2.Delete();
+                    placed.Delete();
                 }
             }
-            return takeSymbol;
+            return definition;
         }
         catch
         {
-            takeSymbol = oDrawDoc.SketchedSymbolDefinitions.Add(symbolName);
+            definition = oDrawDoc.SketchedSymbolDefinitions.Add(symbolName);
         }
 
-        takeSymbol.Edit(out DrawingSketch newSketch);
+        definition.Edit(out DrawingSketch newSketch);
 
-        var point1 = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(10));
-        var lastPoint = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(11));
+        var startPoint = _transientGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(10));
+        var endPoint = _transientGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(11));
 
-        var point01 = _transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(0), ResourceArrays.GetDouble(12));
-        newSketch.SketchArcs.AddByThreePoints(point1, point01, lastPoint);
+        var midPoint = _transientGeometry.CreatePoint2d(ResourceArrays.GetDouble(0), ResourceArrays.GetDouble(12));
+        newSketch.SketchArcs.AddByThreePoints(startPoint, midPoint, endPoint);
 
-        newSketch.SketchPoints.Add(_transientsGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(1)), true).InsertionPoint = true;
+        newSketch.SketchPoints.Add(_transientGeometry.CreatePoint2d(ResourceArrays.GetDouble(1), ResourceArrays.GetDouble(1)), true).InsertionPoint = true;
 
-        takeSymbol.ExitEdit(true, "");
+        definition.ExitEdit(true, "");
 
-        return takeSymbol;
+        return definition;
     }
 
     /// <summary>
     /// Two marks count as equal when all text and type fields match exactly. Style, layer and
     /// ForceTail are not compared, so marks differing only in those merge.
     /// </summary>
-    private bool EqualsSymbols(SurfaceTextureSymbol test, SurfaceTextureSymbol test2)
+    private bool EqualsSymbols(SurfaceTextureSymbol symbol1, SurfaceTextureSymbol symbol2)
     {
-        if (!test.SamplingLength.Equals(test2.SamplingLength, StringComparison.Ordinal)
-            || test.AdditionalProductionMethod != test2.AdditionalProductionMethod
-            || test.AdditionalRoughness != test2.AdditionalRoughness
-            || test.AdditionalSamplingLength != test2.AdditionalSamplingLength
-            || test.AllAroundSymbol != test2.AllAroundSymbol
-            || test.LayDirection != test2.LayDirection
-            || test.MachiningAllowance != test2.MachiningAllowance
-            || test.Majority != test2.Majority
-            || test.MaximumRoughness != test2.MaximumRoughness
-            || test.MinimumRoughness != test2.MinimumRoughness
-            || test.ProductionMethod != test2.ProductionMethod
-            || test.SurfaceTextureType != test2.SurfaceTextureType
-            || test.SurfaceWaviness != test2.SurfaceWaviness)
+        if (!symbol1.SamplingLength.Equals(symbol2.SamplingLength, StringComparison.Ordinal)
+            || symbol1.AdditionalProductionMethod != symbol2.AdditionalProductionMethod
+            || symbol1.AdditionalRoughness != symbol2.AdditionalRoughness
+            || symbol1.AdditionalSamplingLength != symbol2.AdditionalSamplingLength
+            || symbol1.AllAroundSymbol != symbol2.AllAroundSymbol
+            || symbol1.LayDirection != symbol2.LayDirection
+            || symbol1.MachiningAllowance != symbol2.MachiningAllowance
+            || symbol1.Majority != symbol2.Majority
+            || symbol1.MaximumRoughness != symbol2.MaximumRoughness
+            || symbol1.MinimumRoughness != symbol2.MinimumRoughness
+            || symbol1.ProductionMethod != symbol2.ProductionMethod
+            || symbol1.SurfaceTextureType != symbol2.SurfaceTextureType
+            || symbol1.SurfaceWaviness != symbol2.SurfaceWaviness)
         {
             return false;
         }
@@ -640,8 +638,8 @@ internal class SurfaceTextureController
             string x_String = x.SamplingLength;
             string y_String = y.SamplingLength;
 
-            first = GetSecondRa(x_String);
-            second = GetSecondRa(y_String);
+            first = GetRaValue(x_String);
+            second = GetRaValue(y_String);
 
             // Values closer than the tolerance compare as equal, so tiny parse differences do not
             // reorder entries.
@@ -664,7 +662,7 @@ internal class SurfaceTextureController
         /// dropped. Example: "Ra 3,2" gives "3" then separator then "2", so 3.2. Null, empty or
         /// digit-free input returns the fallback value.
         /// </summary>
-        private double GetSecondRa(string input)
+        private double GetRaValue(string input)
         {
             string testString = string.Empty;
             if (input is null)
