@@ -4,11 +4,11 @@
 /// </summary>
 internal class ExpressionTextBoxValidator
 {
-    private readonly Inventor.UnitsOfMeasure tlunittype;
+    private readonly Inventor.UnitsOfMeasure unitsOfMeasure;
     private readonly System.Windows.Forms.TextBox textBox;
     public ExpressionTextBoxValidator(Inventor.UnitsOfMeasure unittype, System.Windows.Forms.TextBox txtbox)
     {
-        tlunittype = unittype;
+        unitsOfMeasure = unittype;
         textBox = txtbox;
         textBox.TextChanged += new System.EventHandler(OnTextChanged);
         textBox.LostFocus += new System.EventHandler(OnLostFocus);
@@ -48,7 +48,7 @@ internal class ExpressionTextBoxValidator
         isvalid = false;
         if ((textBox.Text.Length > 0))
         {
-            if ((tlunittype.IsExpressionValid(textBox.Text, Microsoft.VisualBasic.Constants.vbNullString)))
+            if ((unitsOfMeasure.IsExpressionValid(textBox.Text, Microsoft.VisualBasic.Constants.vbNullString)))
             {
                 isvalid = true;
                 textBox.ForeColor = System.Drawing.SystemColors.WindowText;
@@ -69,6 +69,6 @@ internal class ExpressionTextBoxValidator
     {
         // Runs only after validation succeeded, so the expression passed in is always one the unit
         // type accepted.
-        textBox.Text = tlunittype.GetLocaleCorrectedExpression(textBox.Text, Microsoft.VisualBasic.Constants.vbNullString);
+        textBox.Text = unitsOfMeasure.GetLocaleCorrectedExpression(textBox.Text, Microsoft.VisualBasic.Constants.vbNullString);
     }
 }

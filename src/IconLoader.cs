@@ -63,7 +63,7 @@ internal class IconLoader
                     {
                         try
                         {
-                            ImageAttributes SchwarzeBilder = new ImageAttributes();
+                            ImageAttributes imageAttributes = new ImageAttributes();
                             {
                                 ColorMap[] remapTable = new ColorMap[1];
                                 remapTable[0] = new ColorMap();
@@ -71,13 +71,13 @@ internal class IconLoader
                                 // pixels are drawn back unchanged onto the same bitmap.
                                 remapTable[0].OldColor = Color.FromArgb(165, 165, 165, 165);
                                 remapTable[0].NewColor = Color.FromArgb(165, 166, 166, 166);
-                                SchwarzeBilder.SetRemapTable(remapTable, ColorAdjustType.Bitmap);
+                                imageAttributes.SetRemapTable(remapTable, ColorAdjustType.Bitmap);
                                 using (Graphics gfx = Graphics.FromImage(image))
                                     gfx.DrawImage(image,
                                                   new Rectangle(Point.Empty, image.Size),
                                                   0, 0, image.Width, image.Height,
                                                   GraphicsUnit.Pixel,
-                                                  SchwarzeBilder);
+                                                  imageAttributes);
                             }
 
                         }

@@ -44,13 +44,13 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
         }
         private bool IsValidUserInput()
         {
-            bool rg = false;
+            bool isValid = false;
             if (tb.Text.Length > 0)
             {
                 if (oUOM.IsExpressionValid(tb.Text, "mm"))
                 {
                     tb.ForeColor = SystemColors.WindowText;
-                    rg = true;
+                    isValid = true;
                 }
                 else
                 {
@@ -62,7 +62,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             {
                 tb.BackColor = Color.Red;
             }
-            return rg;
+            return isValid;
         }
         private void FormatUserInput()
         {
