@@ -156,7 +156,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             // rbUnten
             // 
             rbUnten.Appearance = System.Windows.Forms.Appearance.Button;
-            rbUnten.Image = Properties.Resources.BitmapResource12;
+            rbUnten.Image = Properties.Resources.Video;
             rbUnten.Location = new System.Drawing.Point(ResourceArrays.GetInt(65), ResourceArrays.GetInt(66));
             rbUnten.Name = ResourceStrings.GetString(37078);
             rbUnten.Size = new System.Drawing.Size(ResourceArrays.GetInt(67), ResourceArrays.GetInt(68));
@@ -166,7 +166,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             // 
             rbOben.Appearance = System.Windows.Forms.Appearance.Button;
             rbOben.Checked = true;
-            rbOben.Image = Properties.Resources.BitmapResource07;
+            rbOben.Image = Properties.Resources._dimIcon32;
             rbOben.Location = new System.Drawing.Point(6, ResourceArrays.GetInt(69));
             rbOben.Name = ResourceStrings.GetString(37058);
             rbOben.Size = new System.Drawing.Size(ResourceArrays.GetInt(67), ResourceArrays.GetInt(68));
@@ -501,7 +501,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             btnPDF.Location = new System.Drawing.Point(ResourceArrays.GetInt(119), 3);
             btnPDF.Name = ResourceStrings.GetString(36973);
             btnPDF.Size = new System.Drawing.Size(ResourceArrays.GetInt(75), ResourceArrays.GetInt(75));
-            btnPDF.Style.Image = Properties.Resources.BitmapResource05;
+            btnPDF.Style.Image = Properties.Resources._dimIcon16;
             btnPDF.TabIndex = ResourceArrays.GetInt(120);
             btnPDF.UseVisualStyleBackColor = true;
             btnPDF.Click += new System.EventHandler(this.btnPDF_Click);
@@ -578,7 +578,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             // pictureBox1
             // 
             pictureBox1.Anchor = (System.Windows.Forms.AnchorStyles)ResourceArrays.GetInt(70);
-            pictureBox1.Image = Properties.Resources.BitmapResource01;
+            pictureBox1.Image = Properties.Resources._32x32;
             pictureBox1.Location = new System.Drawing.Point(6, ResourceArrays.GetInt(69));
             pictureBox1.Name = ResourceStrings.GetString(37816);
             pictureBox1.Size = new System.Drawing.Size(ResourceArrays.GetInt(130), ResourceArrays.GetInt(131));

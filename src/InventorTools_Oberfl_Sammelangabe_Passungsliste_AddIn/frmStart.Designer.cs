@@ -85,7 +85,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             // 
             pictureBox1.Anchor = (System.Windows.Forms.AnchorStyles)ResourceArrays.GetInt(70);
             tableLayoutPanel1.SetColumnSpan(pictureBox1, 3);
-            pictureBox1.Image = Properties.Resources.BitmapResource04;
+            pictureBox1.Image = Properties.Resources._20x20;
             pictureBox1.Location = new System.Drawing.Point(3, ResourceArrays.GetInt(105));
             pictureBox1.Margin = new System.Windows.Forms.Padding(3, 3, 3, ResourceArrays.GetInt(42));
             pictureBox1.Name = ResourceStrings.GetString(34265);
@@ -109,7 +109,7 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
             // pictureBox2
             // 
             pictureBox2.Anchor = (System.Windows.Forms.AnchorStyles)ResourceArrays.GetInt(145);
-            pictureBox2.Image = Properties.Resources.BitmapResource06;
+            pictureBox2.Image = Properties.Resources._dimIcon20;
             pictureBox2.Location = new System.Drawing.Point(ResourceArrays.GetInt(146), ResourceArrays.GetInt(147));
             pictureBox2.Name = "pictureBox2";
             tableLayoutPanel1.SetRowSpan(pictureBox2, ResourceArrays.GetInt(44));

@@ -39,7 +39,7 @@ internal class Resources
         }
     }
 
-    internal static System.Drawing.Bitmap BitmapResource01
+    internal static System.Drawing.Bitmap _32x32
     {
         get
         {
@@ -48,7 +48,7 @@ internal class Resources
         }
     }
 
-    internal static System.Drawing.Bitmap BitmapResource02
+    internal static System.Drawing.Bitmap _16x16
     {
         get
         {
@@ -57,7 +57,7 @@ internal class Resources
         }
     }
 
-    internal static System.Drawing.Bitmap BitmapResource03
+    internal static System.Drawing.Bitmap _24x24
     {
         get
         {
@@ -66,7 +66,7 @@ internal class Resources
         }
     }
 
-    internal static System.Drawing.Bitmap BitmapResource04
+    internal static System.Drawing.Bitmap _20x20
     {
         get
         {
@@ -75,7 +75,7 @@ internal class Resources
         }
     }
 
-    internal static System.Drawing.Bitmap BitmapResource05
+    internal static System.Drawing.Bitmap _dimIcon16
     {
         get
         {
@@ -84,7 +84,7 @@ internal class Resources
         }
     }
 
-    internal static System.Drawing.Bitmap BitmapResource06
+    internal static System.Drawing.Bitmap _dimIcon20
     {
         get
         {
@@ -93,7 +93,7 @@ internal class Resources
         }
     }
 
-    internal static System.Drawing.Bitmap BitmapResource07
+    internal static System.Drawing.Bitmap _dimIcon32
     {
         get
         {
@@ -102,7 +102,7 @@ internal class Resources
         }
     }
 
-    internal static System.Drawing.Bitmap BitmapResource08
+    internal static System.Drawing.Bitmap _dimIcon24
     {
         get
         {
@@ -111,7 +111,7 @@ internal class Resources
         }
     }
 
-    internal static System.Drawing.Bitmap BitmapResource09
+    internal static System.Drawing.Bitmap Passungsliste_Start
     {
         get
         {
@@ -120,7 +120,7 @@ internal class Resources
         }
     }
 
-    internal static System.Drawing.Bitmap BitmapResource10
+    internal static System.Drawing.Bitmap Passungsliste_Info
     {
         get
         {
@@ -129,7 +129,7 @@ internal class Resources
         }
     }
 
-    internal static System.Drawing.Bitmap BitmapResource11
+    internal static System.Drawing.Bitmap Passungstabelle
     {
         get
         {
@@ -138,7 +138,7 @@ internal class Resources
         }
     }
 
-    internal static System.Drawing.Bitmap BitmapResource12
+    internal static System.Drawing.Bitmap Video
     {
         get
         {
