@@ -334,8 +334,8 @@ namespace InventorTools_Oberfl_Sammelangabe_Passungsliste_AddIn
         {
 
             FrmPassungsliste frm = null;
-            // Before a drawing editor activates, each sheet is activated in turn and the fit-list
-            // placement is run on it. The sheet that was active at the start is then restored.
+            // Before a drawing is saved, each sheet is activated in turn and the fit-list placement
+            // is run on it. The sheet that was active at the start is then restored.
             if (BeforeOrAfter == EventTimingEnum.kBefore)
             {
                 if (DocumentObject.DocumentType == DocumentTypeEnum.kDrawingDocumentObject)
